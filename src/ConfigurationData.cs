@@ -6,7 +6,7 @@ using System.Globalization;
 
 namespace WorkParamConfigTool
 {
-	public class ConfigurationData
+	public class ConfigurationData : ILabModel
 	{
 
         /// <summary>
@@ -87,6 +87,11 @@ namespace WorkParamConfigTool
                 sRet = sRet.Replace("%s", Table);
 
             return sRet;
+        }
+
+        string ILabModel.GetExceptionText(string ExceptionName, string DefaultText, string Table)
+        {
+            return GetExceptionText(ExceptionName, DefaultText, Table);
         }
     }
 

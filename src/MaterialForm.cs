@@ -9,7 +9,6 @@ using DentalDB.Base.WorkParameters.Model.Materials;
 using DentalDB.Base.WorkParameters.DAO;
 using DentalDB.Config;
 using WorkParamConfigTool.Utils;
-using WorkParamConfigTool.Bussines;
 using DentalDB.DentalObjects.Utils;
 
 namespace WorkParamConfigTool

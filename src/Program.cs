@@ -36,10 +36,15 @@ namespace WorkParamConfigTool
             // Setup the environment for the WorkParams application.
             WorkParamsConfigToolInterface.Initialize();
 
+            // Extracts or hashes the work-parameter file named after /workParamsHelper.
+            if (CommandLineOptions.WorkParamsHelperArgs != null)
+            {
+                WorkParamsHelper.Run(CommandLineOptions.WorkParamsHelperArgs);
+            }
             // The switch is matched case-insensitively anywhere in the raw command line, so it is
             // seen even when other switches surround it. In this mode the database is never loaded
             // through WorkParamsInfoHelper and no window is shown.
-            if (Environment.CommandLine.ToLowerInvariant().Contains("/generateWorkParamsInfo".ToLowerInvariant()))
+            else if (Environment.CommandLine.ToLowerInvariant().Contains("/generateWorkParamsInfo".ToLowerInvariant()))
             {
                 var parameters = ApplicationSettings.WorkParamsDB;
                 byte[] myArray = null;

@@ -18,4 +18,31 @@ namespace WorkParamConfigTool
 	{
 		void Update(ILabModel paramModel);
 	}
+
+	/// <summary>
+	/// The data side handed to the views; gives the localized text of a message.
+	/// </summary>
+	public interface ILabModel
+	{
+		string GetExceptionText(string ExceptionName, string DefaultText, string Table);
+	}
+
+	/// <summary>
+	/// Joins a view to the model it shows.
+	/// </summary>
+	public class LabControl
+	{
+		private ILabModel model;
+		private ILabView view;
+
+		public void SetModel(ILabModel paramModel)
+		{
+			model = paramModel;
+		}
+
+		public void SetView(ILabView paramView)
+		{
+			view = paramView;
+		}
+	}
 }

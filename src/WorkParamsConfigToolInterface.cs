@@ -13,7 +13,7 @@ namespace WorkParamConfigTool
             // from them.
             ApplicationSettingsProviderBase.LoadOrUpdateApplicationSettings(
                 DentalDB.Config.ApplicationSettings.ConfigDir + @"\defaultsettings-db.xml",
-                DentalDB.Config.ApplicationSettings, "DentalDB");
+                typeof(DentalDB.Config.ApplicationSettings), "DentalDB");
             var appDir = DentalDB.Config.ApplicationSettings.AppDir;
             // With untranslated strings requested no language file is loaded, so lookups keep
             // their keys or fallback text.

@@ -245,7 +245,7 @@ namespace WorkParamConfigTool
         /// so any value passes and nextMatching is the value itself. Example: min 0.5, step 0.25,
         /// value 1.3 gives rest 3.2 and count 3, so nextMatching is 1.25 and the result is false.
         /// </summary>
-        private bool IsValueMatchStepSize(decimal minValue, decimal value, decimal stepSize, out decimal nextMatching)
+        internal static bool IsValueMatchStepSize(decimal minValue, decimal value, decimal stepSize, out decimal nextMatching)
         {
             if (stepSize == 0)
             {

@@ -11,7 +11,7 @@ namespace WorkParamConfigTool.Utils
 {
     class WorkParamsHelper
     {
-        static void Run(string[] args)
+        internal static void Run(string[] args)
         {
             // Exactly one argument, the input file path; anything else prints usage and stops.
             if (args.Length != 1)

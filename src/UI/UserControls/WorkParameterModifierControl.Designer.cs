@@ -50,7 +50,7 @@ namespace WorkParamConfigTool.UI.UserControls
             this.bDeleteValue = new System.Windows.Forms.Button();
             this.bNewValue = new System.Windows.Forms.Button();
             this.panelNumEnum = new System.Windows.Forms.Panel();
-            this.numericEnumParameterValueEditorCtrl1 = new WorkParamConfigTool.UI.UserControls.NumericEnumParameterValueEditorCtrl();
+            this.numericEnumParameterValueEditorCtrl1 = new WorkParamConfigTool.UI.NumericEnumParameterValueEditorCtrl();
             this.panelNumericParams = new System.Windows.Forms.Panel();
             this.tBNumericGlobalDefault = new System.Windows.Forms.TextBox();
             this.lGlobalDefault = new System.Windows.Forms.Label();

@@ -224,7 +224,7 @@ namespace WorkParamConfigTool.UI.UserControls
             // min 1, step 0.5, default 2.0 is 1.0 above min, two whole steps. The remainder is not
             // used here.
             valid = valid &&
-                WorkParamsForm.IsValueMatchStepSize(
+                WorkParamsPropertyForm.IsValueMatchStepSize(
                 Convert.ToDecimal(MinValue),
                 Convert.ToDecimal(NumericDefaultValue),
                 Convert.ToDecimal(StepSize),
