@@ -768,7 +768,7 @@ namespace WorkParamConfigTool
 
                     if (npRow != null)
                     {
-                        npRow.Cells[1].Value = np.MinValue;
+                        npRow.Cells[1].Value = np.DefaultValue;
                         npRow.Cells[2].Value = np.MinValue;
                         npRow.Cells[3].Value = np.MaxValue;
                         npRow.Cells[4].Value = np.StepSize;
@@ -1053,7 +1053,7 @@ namespace WorkParamConfigTool
                         if (param.IsSpecificValue(Field.Value))
                         {
                             param.ColorForField(Field.Value, out r, out g, out b);
-                            cell.Style.BackColor = Color.FromArgb(r, b, g);
+                            cell.Style.BackColor = Color.FromArgb(r, g, b);
                         }
                         else
                         {
@@ -1064,7 +1064,7 @@ namespace WorkParamConfigTool
                         if (param.IsSpecificValue(Field.MinValue))
                         {
                             param.ColorForField(Field.MinValue, out r, out g, out b);
-                            cell.Style.BackColor = Color.FromArgb(r, b, g);
+                            cell.Style.BackColor = Color.FromArgb(r, g, b);
                         }
                         else
                         {
@@ -1075,7 +1075,7 @@ namespace WorkParamConfigTool
                         if (param.IsSpecificValue(Field.MaxValue))
                         {
                             param.ColorForField(Field.MaxValue, out r, out g, out b);
-                            cell.Style.BackColor = Color.FromArgb(r, b, g);
+                            cell.Style.BackColor = Color.FromArgb(r, g, b);
                         }
                         else
                         {
@@ -1086,7 +1086,7 @@ namespace WorkParamConfigTool
                         if (param.IsSpecificValue(Field.StepSize))
                         {
                             param.ColorForField(Field.StepSize, out r, out g, out b);
-                            cell.Style.BackColor = Color.FromArgb(r, b, g);
+                            cell.Style.BackColor = Color.FromArgb(r, g, b);
                         }
                         else
                         {
@@ -1117,7 +1117,7 @@ namespace WorkParamConfigTool
                         {
                             int r, g, b;
                             param.Color(out r, out g, out b);
-                            cell.Style.BackColor = Color.FromArgb(r, b, g);
+                            cell.Style.BackColor = Color.FromArgb(r, g, b);
                         }
                         else
                         {
