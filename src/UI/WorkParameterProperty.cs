@@ -307,6 +307,7 @@ namespace WorkParamConfigTool.UI
                         value.Parameter = np as TextualParameter;
                     }
                     (np as TextualParameter).DefaultValue = workParameterModifierControl.TextualDefaultValue ?? (np as TextualParameter).ParameterList[0];
+                    (np as TextualParameter).DependentParameterList = workParameterModifierControl.DependentParameterList;
 
                     #endregion
                     break;
