@@ -353,6 +353,9 @@ namespace WorkParamConfigTool.UI
         }
         private void WorkParameterProperty_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // Mono validates every child, hidden editors too, before closing and cancels the close
+            // when one of them is empty; only the answer below may keep the window open.
+            e.Cancel = false;
             // The prompt appears when the window is closed by any other route than Submit or
             // Cancel. Answering No keeps the form open.
             if (_unsavedChanges)
