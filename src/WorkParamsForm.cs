@@ -97,7 +97,7 @@ namespace WorkParamConfigTool
             }
 
             // An empty answer means the dialog was cancelled.
-            string newShortName = Microsoft.VisualBasic.Interaction.InputBox("Please specify the short name of the new material", "Copy material", "", 500, 500);
+            string newShortName = Microsoft.VisualBasic.Interaction.InputBox("New material short name", "Copy material", "", 500, 500);
             if (newShortName == "")
             {
                 return;
