@@ -1,0 +1,256 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DentalDB.Base.WorkParameters.Model;
+using DentalDB.Base.WorkParameters.Model.Materials;
+using DentalDB.Base.WorkParameters.Model.Treatment.Parameters;
+using WorkParamConfigTool.Utils;
+using Xunit;
+
+namespace WorkParamConfigTool.Tests
+{
+    public class ScreenTests : FormTest
+    {
+        private void AddParameters()
+        {
+            var shade = new TextualParameter { ShortName = "Shade" };
+            shade.ParameterList.Add(new ParamTextValue { ShortName = "A1", Parameter = shade });
+            shade.ParameterList.Add(new ParamTextValue { ShortName = "A2", Parameter = shade });
+            shade.DefaultValue = shade.ParameterList[0];
+            var angle = new NumericParameterEnumerative { ShortName = "Angle" };
+            angle.Values.Add(new DoubleEnumValue { Value = 10, Keyword = "small" });
+            angle.Values.Add(new DoubleEnumValue { Value = 20, Keyword = "big" });
+            angle.DefaultValueObject = angle.Values[1];
+            Db.Dao.WorkParameterDAO.Save(new NumericParameterRanged { ShortName = "Thickness", MinValue = 0, MaxValue = 2, StepSize = 0.1, DefaultValue = 0.5 });
+            Db.Dao.WorkParameterDAO.Save(shade);
+            Db.Dao.WorkParameterDAO.Save(angle);
+        }
+
+        [Fact]
+        public void WorkTypeFormSavesNewWorkTypeWithItsParameters()
+        {
+            AddParameters();
+            using (var parent = new WorkParamsForm())
+            using (var form = Show(new WorkParamsPropertyForm(new ConfigurationData(), new LabControl(), parent, true, Db.Dao)))
+            {
+                Find<TextBox>(form, "tBWorkSN").Text = "Crown";
+                var list = Find<CheckedListBox>(form, "CLBWorkParams");
+                for (var i = 0; i < list.Items.Count; i++)
+                {
+                    list.SetItemChecked(i, true);
+                }
+                Application.DoEvents();
+                Find<DataGridView>(form, "dgvNumericDefaultValues").Rows[0].Cells[1].Value = 1.2;
+                var textual = (DataGridViewComboBoxCell)Find<DataGridView>(form, "dgvTextualDefaultValues").Rows[0].Cells[1];
+                textual.Value = textual.Items[1];
+                Find<Button>(form, "bSaveWorkType").PerformClick();
+                Assert.Single(Find<ListBox>(parent, "lbWorkTypes").Items);
+            }
+
+            var crown = Db.Reload().WorkTypeDAO.GetItem("Crown");
+            Assert.Equal("Thickness", crown.NumericWorkTypeParameters.Single().Parameter.ShortName);
+            Assert.Equal(1.2, crown.NumericWorkTypeParameters.Single().Value);
+            Assert.Equal("A2", crown.TextualWorkTypeParameters.Single().Value.ShortName);
+            Assert.Equal(20, crown.NumericEnumWorkTypeParameters.Single().Value.Value);
+        }
+
+        [Fact]
+        public void WorkParameterFormCreatesTextualParameterWithValuesAndDefault()
+        {
+            AParameter updated = null;
+            using (var form = Show(new UI.WorkParameterProperty(null, Db.Dao)))
+            {
+                form.WorkParameterUpdated += p => updated = p;
+                var editor = Find<UserControl>(form, "workParameterModifierControl");
+                Find<TextBox>(editor, "txtShortName").Text = "Shade";
+                Find<RadioButton>(editor, "rbTextType").Checked = true;
+                Application.DoEvents();
+                foreach (var value in new[] { "A1", "A2" })
+                {
+                    Find<Button>(editor, "bNewValue").PerformClick();
+                    Find<TextBox>(editor, "tbValueShortName").Text = value;
+                    Find<Button>(editor, "bSaveValue").PerformClick();
+                }
+                Find<CheckBox>(editor, "cbIsDefaultValue").Checked = true;
+                Find<Button>(editor, "bSubmit").PerformClick();
+                Assert.False(form.Visible);
+            }
+
+            var shade = (TextualParameter)Db.Reload().WorkParameterDAO.GetItem("Shade");
+            Assert.Equal(new[] { "A1", "A2" }, shade.ParameterList.Select(v => v.ShortName));
+            Assert.Same(shade, shade.ParameterList[1].Parameter);
+            Assert.Same(shade.ParameterList[1], shade.DefaultValue);
+            Assert.Equal("Shade", updated.ShortName);
+        }
+
+        [Fact]
+        public void MaterialFormSavesNewMaterialWithPropertyAndValues()
+        {
+            Db.Dao.MaterialPropertyDAO.Save(new MaterialProperty { ShortName = "Shade" });
+            Material updated = null;
+            using (var form = Show(new MaterialForm(new ConfigurationData(), new LabControl(), null, null, Db.Dao)))
+            {
+                form.MaterialUpdated += m => updated = m;
+                Find<TextBox>(form, "txtShortName").Text = "Zirconia";
+                Find<ListBox>(form, "lbUnusedProperties").SelectedIndex = 0;
+                Find<Button>(form, "bAddOne").PerformClick();
+                foreach (var value in new[] { "A1", "A2" })
+                {
+                    Find<Button>(form, "bNewParamValue").PerformClick();
+                    Find<TextBox>(form, "tBParamValueShortName").Text = value;
+                    Find<Button>(form, "bAddParamValue").PerformClick();
+                }
+                Find<CheckBox>(form, "checkBoxIsDefaultValue").Checked = true;
+                Find<CheckedListBox>(form, "clbCompatibleMaterials").SetItemChecked(MaterialPrototypeHelper.MaterialPrototypes.FindIndex(p => p.Id == "ZI"), true);
+                Find<Button>(form, "bSubmit").PerformClick();
+            }
+
+            Assert.Equal("Zirconia", updated.ShortName);
+            var zirconia = Db.Reload().MaterialDAO.GetItem("Zirconia");
+            var parameter = zirconia.MaterialParameters.Single();
+            Assert.Equal("Shade", parameter.MaterialProperty.ShortName);
+            Assert.Equal(new[] { "A1", "A2" }, parameter.Values.Select(v => v.ShortName));
+            Assert.Equal("A2", parameter.DefaultValue.ShortName);
+            Assert.Equal(new[] { "ZI" }, zirconia.CompatibleMaterialIds);
+        }
+
+        [Fact]
+        public void MaterialCopierCopiesMaterialAndItsWorkDefinitions()
+        {
+            var property = new MaterialProperty { ShortName = "Shade" };
+            Db.Dao.MaterialPropertyDAO.Save(property);
+            var source = new Material { ShortName = "Zr" };
+            var parameter = new MaterialParameter { MaterialProperty = property };
+            parameter.Values.Add(new TextualMaterialParameterValue { ShortName = "A1", Category = Category.DefaultCategory });
+            source.MaterialParameters.Add(parameter);
+            Db.Dao.MaterialDAO.Save(source);
+            var crown = new WorkType { ShortName = "Crown" };
+            crown.UsedMaterials.Add(new WorkDefinition { Material = source });
+            Db.Dao.WorkTypeDAO.Save(crown);
+            Db.Dao.WorkTypeDAO.Save(new WorkType { ShortName = "Inlay" });
+
+            string error = null;
+            Assert.True(MaterialCopier.DoCopy("Zr", "Zr2", ref error, Db.Dao));
+
+            var dao = Db.Reload();
+            var copy = dao.MaterialDAO.GetItem("Zr2");
+            Assert.Equal("A1", copy.MaterialParameters.Single().Values.Single().ShortName);
+            Assert.NotSame(dao.MaterialDAO.GetItem("Zr").MaterialParameters[0], copy.MaterialParameters[0]);
+            var definitions = dao.WorkTypeDAO.GetItem("Crown").UsedMaterials;
+            Assert.Equal(new[] { "Zr", "Zr2" }, definitions.Select(d => d.Material.ShortName));
+            Assert.Same(copy, definitions[1].Material);
+            Assert.Empty(dao.WorkTypeDAO.GetItem("Inlay").UsedMaterials);
+        }
+
+        [Fact]
+        public void MaterialImagesManagerSavesAddedAndDeletesRemovedImages()
+        {
+            var generic = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "GenericMaterialImages", "Metal.png");
+            var oldFile = Path.Combine(Db.Dir, "old.png");
+            var newFile = Path.Combine(Db.Dir, "new.png");
+            File.Copy(generic, oldFile);
+            File.Copy(generic, newFile);
+            Db.Dao.MaterialImageDAO.Save(new MaterialImage(oldFile, true));
+            IList<MaterialImage> deleted = null;
+            using (var form = Show(new MaterialImagesManager(new BindingList<MaterialImage>(Db.Dao.MaterialImageDAO.GetItems()), Db.Dao, false)))
+            {
+                form.MaterialUpdated += (materials, images) => deleted = images;
+                Find<ListBox>(form, "listBox_materialImagesCustom").SelectedIndex = 0;
+                Find<Button>(form, "buttonDelete").PerformClick();
+                // Adding goes through a file dialog; its result is put into the shown list.
+                var shown = (IList<MaterialImage>)typeof(MaterialImagesManager)
+                    .GetField("_showedList", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                shown.Add(new MaterialImage(newFile, true));
+                Find<Button>(form, "buttonOk").PerformClick();
+            }
+
+            var stored = Db.Reload().MaterialImageDAO.GetItems().Single();
+            Assert.Equal("new.png", stored.Name);
+            Assert.Equal(Convert.ToBase64String(File.ReadAllBytes(newFile)), stored.Base64Content);
+            Assert.Equal("old.png", deleted.Single().Name);
+        }
+
+        [Fact]
+        public void MaterialPropertiesFormSavesNewProperty()
+        {
+            using (var form = Show(new UI.MaterialAdministration.MaterialPropertiesForm(Db.Dao)))
+            {
+                Find<TextBox>(form, "tbMatPropertyShortName").Text = "Shade";
+                Find<Button>(form, "bSave").PerformClick();
+                Assert.Single(Find<DataGridView>(form, "dgvMaterialProperties").Rows.Cast<DataGridViewRow>());
+            }
+
+            Assert.NotNull(Db.Reload().MaterialPropertyDAO.GetItem("Shade"));
+        }
+
+        // Values and defaults are not driven: under Mono the form's row-selection handler never
+        // runs (StateChanged carries the whole row state), so the value grid stays unbound.
+        [Fact]
+        public void TreatmentParamsFormSavesNewParameter()
+        {
+            using (var form = Show(new UI.TreatmentParameterAdministration.TreatmentParamsForm(Db.Dao)))
+            {
+                Find<TextBox>(form, "tBParamShortName").Text = "Occlusion";
+                Find<Button>(form, "bSaveParam").PerformClick();
+                Assert.Single(Find<DataGridView>(form, "dgvTreatmentParameters").Rows.Cast<DataGridViewRow>());
+            }
+
+            Assert.NotNull(Db.Reload().TreatmentParameterDAO.GetItem("Occlusion"));
+        }
+
+        [Fact]
+        public void CustomInfoFieldsFormSavesNewField()
+        {
+            using (var form = Show(new UI.CustomInfoFieldAdministration.CustomInfoFieldsForm()))
+            {
+                Find<TextBox>(form, "tbMatPropertyShortName").Text = "Doctor";
+                Find<CheckBox>(form, "cbIsRequired").Checked = true;
+                Find<CheckBox>(form, "cbKeepHistory").Checked = true;
+                Find<NumericUpDown>(form, "nudHistorySize").Value = 3;
+                Find<Button>(form, "bSave").PerformClick();
+            }
+
+            var field = Db.Reload().JobCustomInfoFieldDAO.GetItem("Doctor");
+            Assert.True(field.IsRequired && field.KeepHistory);
+            Assert.Equal(3u, field.HistorySize);
+        }
+
+        [Fact]
+        public void MaterialListLayoutFormReplacesTheStoredLayout()
+        {
+            Db.Dao.MaterialListLayoutDAO.Save(new MaterialListLayout { Columns = 2 });
+            using (var form = Show(new UI.MaterialAdministration.MaterialListLayoutForm(Db.Dao)))
+            {
+                var columns = Find<NumericUpDown>(form, "numericUpDownColumns");
+                Assert.Equal(2, columns.Value);
+                columns.Value = 6;
+                Find<NumericUpDown>(form, "numericUpDownRowHeight").Value = 150;
+                Find<CheckBox>(form, "chkShowMaterialName").Checked = false;
+                Find<Button>(form, "bOK").PerformClick();
+            }
+
+            var layout = Db.Reload().MaterialListLayoutDAO.GetItems().Single();
+            Assert.Equal(6u, layout.Columns);
+            Assert.Equal(150u, layout.RowHeight);
+            Assert.False(layout.ShowMaterialName);
+        }
+
+        [Fact]
+        public void MainWindowListsWorkTypesAndMaterials()
+        {
+            Db.Dao.WorkTypeDAO.Save(new WorkType { ShortName = "Inlay" });
+            Db.Dao.WorkTypeDAO.Save(new WorkType { ShortName = "Crown" });
+            Db.Dao.MaterialDAO.Save(new Material { ShortName = "Zr" });
+            using (var form = Show(new WorkParamsForm()))
+            {
+                var workTypes = Find<ListBox>(form, "lbWorkTypes");
+                Assert.Equal(new[] { "Crown", "Inlay" }, workTypes.Items.Cast<WorkType>().Select(w => w.ShortName));
+                Assert.Equal("Zr", Find<ListBox>(form, "lbMaterials").Items.Cast<Material>().Single().ShortName);
+            }
+        }
+    }
+}
