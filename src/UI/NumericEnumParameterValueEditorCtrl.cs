@@ -98,7 +98,7 @@ namespace WorkParamConfigTool.UI
 
         private void dgvNumParamEnumValues_RowStateChanged(object sender, DataGridViewRowStateChangedEventArgs e)
         {
-            if (e.StateChanged == DataGridViewElementStates.Selected)
+            if ((e.StateChanged & DataGridViewElementStates.Selected) != 0)
             {
                 var dm = (DoubleEnumValue)e.Row.DataBoundItem;
 

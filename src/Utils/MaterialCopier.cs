@@ -24,7 +24,7 @@ namespace WorkParamConfigTool.Utils
             var material = materialDao.GetItem(newMaterialSN);
             if (material != null)
             {
-                errorMessage = string.Format("Material with short name {0}", newMaterialSN);
+                errorMessage = string.Format("Material with short name {0} already exists", newMaterialSN);
                 return false;
             }
 

@@ -190,16 +190,20 @@ namespace WorkParamConfigTool.Tests
         // Values and defaults are not driven: under Mono the form's row-selection handler never
         // runs (StateChanged carries the whole row state), so the value grid stays unbound.
         [Fact]
-        public void TreatmentParamsFormSavesNewParameter()
+        public void TreatmentParamsFormSavesNewParameterWithValue()
         {
             using (var form = Show(new UI.TreatmentParameterAdministration.TreatmentParamsForm(Db.Dao)))
             {
                 Find<TextBox>(form, "tBParamShortName").Text = "Occlusion";
                 Find<Button>(form, "bSaveParam").PerformClick();
                 Assert.Single(Find<DataGridView>(form, "dgvTreatmentParameters").Rows.Cast<DataGridViewRow>());
+                Find<Button>(form, "bNewParamValue").PerformClick();
+                Find<TextBox>(form, "tBParamValueShortName").Text = "Left";
+                Find<Button>(form, "bSaveParamValue").PerformClick();
             }
 
-            Assert.NotNull(Db.Reload().TreatmentParameterDAO.GetItem("Occlusion"));
+            var saved = Db.Reload().TreatmentParameterDAO.GetItem("Occlusion");
+            Assert.Equal("Left", saved.ParameterValueList.Single().ShortName);
         }
 
         [Fact]

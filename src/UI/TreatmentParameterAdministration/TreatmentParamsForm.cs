@@ -197,7 +197,7 @@ namespace WorkParamConfigTool.UI.TreatmentParameterAdministration
 
         private void dgvTreatmentParameters_RowStateChanged(object sender, DataGridViewRowStateChangedEventArgs e)
         {
-            if (e.StateChanged == DataGridViewElementStates.Selected)
+            if ((e.StateChanged & DataGridViewElementStates.Selected) != 0)
             {
                 var selectedParam = e.Row.DataBoundItem as TextualTreatmentParameter;
 
@@ -385,7 +385,8 @@ namespace WorkParamConfigTool.UI.TreatmentParameterAdministration
 
         private void dgvParamValues_RowStateChanged(object sender, DataGridViewRowStateChangedEventArgs e)
         {
-            if (e.StateChanged == DataGridViewElementStates.Selected)
+            // Mono reports a row added to the bound list once more before the row is bound.
+            if ((e.StateChanged & DataGridViewElementStates.Selected) != 0 && e.Row.DataBoundItem != null)
             {
                 var selectedParamValue = e.Row.DataBoundItem as TextualTreatmentParameterValue;
 

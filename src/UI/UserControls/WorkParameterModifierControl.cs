@@ -872,7 +872,7 @@ namespace WorkParamConfigTool.UI.UserControls
         private void dgvAvalValues_RowStateChanged(object sender, DataGridViewRowStateChangedEventArgs e)
         {
             // Only selection changes update the form. Other row state changes are ignored.
-            if (e.StateChanged == DataGridViewElementStates.Selected)
+            if ((e.StateChanged & DataGridViewElementStates.Selected) != 0)
             {
                 ParamTextValue param = e.Row.DataBoundItem as ParamTextValue;
                 // change UI component.
