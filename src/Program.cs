@@ -37,9 +37,10 @@ namespace WorkParamConfigTool
             WorkParamsConfigToolInterface.Initialize();
 
             // Extracts or hashes the work-parameter file named after /workParamsHelper.
-            if (CommandLineOptions.WorkParamsHelperArgs != null)
+            var workParamsHelperArgs = CommandLineOptions.WorkParamsHelperArgs;
+            if (workParamsHelperArgs != null)
             {
-                WorkParamsHelper.Run(CommandLineOptions.WorkParamsHelperArgs);
+                WorkParamsHelper.Run(workParamsHelperArgs);
             }
             // The switch is matched case-insensitively anywhere in the raw command line, so it is
             // seen even when other switches surround it. In this mode the database is never loaded
