@@ -127,6 +127,7 @@ namespace WorkParamConfigTool
             dgvTextualDefaultValues.AutoGenerateColumns = false;
             dgvTextualDefaultValues.DataError += dgvTextualDefaultValues_DataError;
             dgvTextualDefaultValues.EditingControlShowing += dgvTextualDefaultValues_EditingControlShowing;
+            dgvTextualDefaultValues.CellValueChanged += dgvTextualDefaultValues_CellValueChanged;
 
             // Builds the enum grid's columns before any enum rows are added.
             InitNumericEnumTable();
@@ -472,6 +473,19 @@ namespace WorkParamConfigTool
         private void dgvTextualDefaultValues_DataError(object sender, DataGridViewDataErrorEventArgs e)
         {
             e.Cancel = true;
+        }
+
+        /// <summary>
+        /// Mono's combo cell ignores DisplayMember and ValueMember: a picked entry is committed as
+        /// its text, so the text is turned back into the value with that description.
+        /// </summary>
+        private void dgvTextualDefaultValues_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        {
+            var cell = dgvTextualDefaultValues[e.ColumnIndex, e.RowIndex] as DataGridViewComboBoxCell;
+            if (cell != null && cell.Value is string)
+            {
+                cell.Value = cell.Items.Cast<ParamTextValue>().FirstOrDefault(v => v.Description.Equals(cell.Value));
+            }
         }
         #endregion
         #region Table_Binding

@@ -256,5 +256,28 @@ namespace WorkParamConfigTool.Tests
                 Assert.Equal("Zr", Find<ListBox>(form, "lbMaterials").Items.Cast<Material>().Single().ShortName);
             }
         }
+
+        [Fact]
+        public void WorkTypeFormSavesTextualValuePickedInTheDropDown()
+        {
+            AddParameters();
+            using (var parent = new WorkParamsForm())
+            using (var form = Show(new WorkParamsPropertyForm(new ConfigurationData(), new LabControl(), parent, true, Db.Dao)))
+            {
+                Find<TextBox>(form, "tBWorkSN").Text = "Crown";
+                var list = Find<CheckedListBox>(form, "CLBWorkParams");
+                list.SetItemChecked(list.Items.Cast<AParameter>().ToList().FindIndex(p => p is TextualParameter), true);
+                Application.DoEvents();
+                var grid = Find<DataGridView>(form, "dgvTextualDefaultValues");
+                // Picked through the drop-down, which under Mono commits the entry's text.
+                grid.CurrentCell = grid.Rows[0].Cells[1];
+                grid.BeginEdit(false);
+                ((ComboBox)grid.EditingControl).SelectedIndex = 1;
+                grid.EndEdit();
+                Find<Button>(form, "bSaveWorkType").PerformClick();
+            }
+
+            Assert.Equal("A2", Db.Reload().WorkTypeDAO.GetItem("Crown").TextualWorkTypeParameters.Single().Value.ShortName);
+        }
     }
 }

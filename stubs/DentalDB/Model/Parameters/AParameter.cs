@@ -166,6 +166,14 @@ namespace DentalDB.Base.WorkParameters.Model.Treatment.Parameters
         }
 
         /// <summary>
+        /// Mono's combo cells list their items by ToString(), not by DisplayMember.
+        /// </summary>
+        public override string ToString()
+        {
+            return Description;
+        }
+
+        /// <summary>
         /// The value itself, for binding a combo box's ValueMember.
         /// </summary>
         public ParamTextValue Self
