@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using DentalDB.Base.WorkParameters.Model;
 using DentalDB.Base.WorkParameters.Model.Materials;
 using DentalDB.Base.WorkParameters.Model.Treatment.Parameters;
+using DentalDB.DentalObjects.Model.Treatment.Parameters.Dependent;
 using WorkParamConfigTool.Utils;
 using Xunit;
 
@@ -278,6 +279,28 @@ namespace WorkParamConfigTool.Tests
             }
 
             Assert.Equal("A2", Db.Reload().WorkTypeDAO.GetItem("Crown").TextualWorkTypeParameters.Single().Value.ShortName);
+        }
+
+        [Fact]
+        public void WorkParameterFormListsDependentParameterAddedToNewTextualParameter()
+        {
+            using (var form = Show(new UI.WorkParameterProperty(null, Db.Dao)))
+            using (var answer = new Timer { Interval = 100 })
+            {
+                var editor = Find<UserControl>(form, "workParameterModifierControl");
+                Find<RadioButton>(editor, "rbTextType").Checked = true;
+                // Answers the short-name prompt that Add opens.
+                answer.Tick += (s, e) =>
+                {
+                    var box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Text == "Create dependent parameter");
+                    if (box == null) return;
+                    box.Controls.OfType<TextBox>().Single().Text = "Preparation";
+                    box.AcceptButton.PerformClick();
+                };
+                answer.Start();
+                ((ToolStripMenuItem)editor.GetType().GetField("cmsDependentParams_add", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(editor)).PerformClick();
+                Assert.Equal("Preparation", Find<ListBox>(editor, "lbDependentParams").Items.Cast<DependentTextualParameter>().Single().ShortName);
+            }
         }
     }
 }

@@ -129,6 +129,10 @@ namespace WorkParamConfigTool.UI.UserControls
             bNewValue.Enabled = true;
             tbValueShortName.Enabled = false;
 
+            // A new parameter never sets DependentParameterList, so the list box is bound here to
+            // show what Add puts in the list.
+            lbDependentParams.DataSource = _currDependentParameterList;
+            lbDependentParams.DisplayMember = "Description";
             ttDependentParamList.SetToolTip(lbDependentParams, "Right mouse click to add/remove dependent parameter");
 
             labelDepParam.ForeColor = DEP_PARAM_COLOR;
