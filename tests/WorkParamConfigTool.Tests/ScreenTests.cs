@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using DentalDB.Base.WorkParameters.Model;
 using DentalDB.Base.WorkParameters.Model.Materials;
+using DentalDB.Base.WorkParameters.Model.Treatment;
 using DentalDB.Base.WorkParameters.Model.Treatment.Parameters;
 using WorkParamConfigTool.Utils;
 using Xunit;
@@ -255,6 +256,34 @@ namespace WorkParamConfigTool.Tests
                 Assert.Equal(new[] { "Crown", "Inlay" }, workTypes.Items.Cast<WorkType>().Select(w => w.ShortName));
                 Assert.Equal("Zr", Find<ListBox>(form, "lbMaterials").Items.Cast<Material>().Single().ShortName);
             }
+        }
+
+        private void AddTreatmentParameter(string name)
+        {
+            var param = new TextualTreatmentParameter { ShortName = name };
+            foreach (var value in new[] { "A1", "A2", "B2" })
+            {
+                param.ParameterValueList.Add(new TextualTreatmentParameterValue { ShortName = value, Parameter = param });
+            }
+            param.DefaultValue = param.ParameterValueList[0];
+            param.DefaultValueOnBothJaws = param.ParameterValueList[2];
+            Db.Dao.TreatmentParameterDAO.Save(param);
+        }
+
+        [Fact]
+        public void TreatmentParamsFormKeepsDefaultsWhenShownAndAnotherParameterSelected()
+        {
+            AddTreatmentParameter("Shade");
+            AddTreatmentParameter("Gloss");
+            using (var form = Show(new UI.TreatmentParameterAdministration.TreatmentParamsForm(Db.Dao)))
+            {
+                var parameters = Find<DataGridView>(form, "dgvTreatmentParameters");
+                parameters.CurrentCell = parameters.Rows[1].Cells[0];
+                Application.DoEvents();
+            }
+
+            var defaults = Db.Reload().TreatmentParameterDAO.GetItems().Select(p => p.DefaultValue?.ShortName + "/" + p.DefaultValueOnBothJaws?.ShortName);
+            Assert.Equal(new[] { "A1/B2", "A1/B2" }, defaults);
         }
     }
 }

@@ -46,6 +46,10 @@ namespace WorkParamConfigTool.UI.TreatmentParameterAdministration
             dgvTreatmentParameters.AutoGenerateColumns = false;
             dgvTreatmentParameters.Columns.Add(new DataGridViewTextBoxColumn { HeaderText = "Short name", DataPropertyName = "ShortName" });
             dgvTreatmentParameters.Columns.Add(new DataGridViewTextBoxColumn { HeaderText = "Description", DataPropertyName = "Description" });
+            // Subscribed before binding: Mono selects row 0 on binding, and UpdateDefaultCandidates
+            // then unsubscribes and subscribes again, so each combo keeps one subscription.
+            cbDefaultForSingleJaw.SelectedValueChanged += SelectedValueChanged;
+            cbDefaultValueBothJaws.SelectedValueChanged += SelectedValueChanged;
             dgvTreatmentParameters.DataSource = _paramList;
 
             foreach (var p in _paramList)
@@ -84,9 +88,6 @@ namespace WorkParamConfigTool.UI.TreatmentParameterAdministration
 
             cbDefaultForSingleJaw.DisplayMember = "Description";
             cbDefaultValueBothJaws.DisplayMember = "Description";
-
-            cbDefaultForSingleJaw.SelectedValueChanged += SelectedValueChanged;
-            cbDefaultValueBothJaws.SelectedValueChanged += SelectedValueChanged;
         }
 
         /// <summary>
