@@ -285,5 +285,20 @@ namespace WorkParamConfigTool.Tests
             var defaults = Db.Reload().TreatmentParameterDAO.GetItems().Select(p => p.DefaultValue?.ShortName + "/" + p.DefaultValueOnBothJaws?.ShortName);
             Assert.Equal(new[] { "A1/B2", "A1/B2" }, defaults);
         }
+
+        [Fact]
+        public void TreatmentParamsFormSavesDisabledOnSingleJawWhenTheBoxIsClicked()
+        {
+            AddTreatmentParameter("Shade");
+            using (var form = Show(new UI.TreatmentParameterAdministration.TreatmentParamsForm(Db.Dao)))
+            {
+                var values = Find<DataGridView>(form, "dgvParamValues");
+                values.CurrentCell = values.Rows[1].Cells[2];
+                // What a click on the box's content (or Space) raises.
+                typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(values, new object[] { new DataGridViewCellEventArgs(2, 1) });
+                Assert.True(Db.Reload().TreatmentParameterDAO.GetItem("Shade").ParameterValueList[1].DisabledOnSingleJaw);
+            }
+        }
     }
 }

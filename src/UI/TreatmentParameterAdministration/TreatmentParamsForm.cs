@@ -67,6 +67,8 @@ namespace WorkParamConfigTool.UI.TreatmentParameterAdministration
 
             // Subscribed here so the checkbox edits can be committed immediately.
             dgvParamValues.CurrentCellDirtyStateChanged += dgvParamValues_CurrentCellDirtyStateChanged;
+            // Mono's checkbox cell toggles on a content click (or Space) without reporting the cell dirty.
+            dgvParamValues.CellContentClick += dgvParamValues_CurrentCellDirtyStateChanged;
 
             // Value short names are set only through the text box when a value is created.
             dgvParamValues.Columns.Add(new DataGridViewTextBoxColumn { HeaderText = "Short name", DataPropertyName = "ShortName", ReadOnly = true });
@@ -177,6 +179,10 @@ namespace WorkParamConfigTool.UI.TreatmentParameterAdministration
                         // CancelEdit raises the dirty-state event again; the flag set just above
                         // makes the handler swallow that one call.
                         dgvParamValues.CancelEdit();
+                        // Mono's CancelEdit neither raises that event nor drops the checkbox's
+                        // toggled state: the tick would stay shown and the next click be swallowed.
+                        _ignoreCurrentCellDirtyStateChanged = false;
+                        ((IDataGridViewEditingCell)cell).EditingCellValueChanged = false;
                         return;
                     }
 
