@@ -217,13 +217,14 @@ namespace WorkParamConfigTool.UI.TreatmentParameterAdministration
 
                 var paramValueList = selectedParam.ParameterValueList;
 
+                // A fresh BindingContext gives the values grid its own currency manager, apart
+                // from the form's shared one. Set before binding: Mono's grid does not stop listening
+                // to the old context's manager, so each added or removed value would reach it twice.
+                dgvParamValues.BindingContext = new BindingContext();
+
                 dgvParamValues.DataSource = new BindingList<TextualTreatmentParameterValue>(paramValueList);
 
                 UpdateDefaultCandidates(selectedParam);
-
-                // A fresh BindingContext gives the values grid its own currency manager, apart
-                // from the form's shared one.
-                dgvParamValues.BindingContext = new BindingContext();
 
                 // With no values there is no row selection event, so the value controls are reset
                 // here instead.
@@ -481,6 +482,9 @@ namespace WorkParamConfigTool.UI.TreatmentParameterAdministration
             _daoFactory.TreatmentParameterDAO.Save(param);
 
             var rowCount = dgvParamValues.Rows.Count;
+            // Mono has already selected a neighbour while removing the row, reading the shifted
+            // list; clear that, so the selection below reaches dgvParamValues_RowStateChanged.
+            dgvParamValues.ClearSelection();
 
             if (rowCount > 0)
             {
