@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using DentalDB.Base.WorkParameters.Model;
 using DentalDB.Base.WorkParameters.Model.Materials;
+using DentalDB.Base.WorkParameters.Model.Treatment;
 using DentalDB.Base.WorkParameters.Model.Treatment.Parameters;
 using DentalDB.DentalObjects.Model.Treatment.Parameters.Dependent;
 using WorkParamConfigTool.Utils;
@@ -300,6 +301,49 @@ namespace WorkParamConfigTool.Tests
                 answer.Start();
                 ((ToolStripMenuItem)editor.GetType().GetField("cmsDependentParams_add", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(editor)).PerformClick();
                 Assert.Equal("Preparation", Find<ListBox>(editor, "lbDependentParams").Items.Cast<DependentTextualParameter>().Single().ShortName);
+            }
+        }
+
+        private void AddTreatmentParameter(string name)
+        {
+            var param = new TextualTreatmentParameter { ShortName = name };
+            foreach (var value in new[] { "A1", "A2", "B2" })
+            {
+                param.ParameterValueList.Add(new TextualTreatmentParameterValue { ShortName = value, Parameter = param });
+            }
+            param.DefaultValue = param.ParameterValueList[0];
+            param.DefaultValueOnBothJaws = param.ParameterValueList[2];
+            Db.Dao.TreatmentParameterDAO.Save(param);
+        }
+
+        [Fact]
+        public void TreatmentParamsFormKeepsDefaultsWhenShownAndAnotherParameterSelected()
+        {
+            AddTreatmentParameter("Shade");
+            AddTreatmentParameter("Gloss");
+            using (var form = Show(new UI.TreatmentParameterAdministration.TreatmentParamsForm(Db.Dao)))
+            {
+                var parameters = Find<DataGridView>(form, "dgvTreatmentParameters");
+                parameters.CurrentCell = parameters.Rows[1].Cells[0];
+                Application.DoEvents();
+            }
+
+            var defaults = Db.Reload().TreatmentParameterDAO.GetItems().Select(p => p.DefaultValue?.ShortName + "/" + p.DefaultValueOnBothJaws?.ShortName);
+            Assert.Equal(new[] { "A1/B2", "A1/B2" }, defaults);
+        }
+
+        [Fact]
+        public void TreatmentParamsFormSavesDisabledOnSingleJawWhenTheBoxIsClicked()
+        {
+            AddTreatmentParameter("Shade");
+            using (var form = Show(new UI.TreatmentParameterAdministration.TreatmentParamsForm(Db.Dao)))
+            {
+                var values = Find<DataGridView>(form, "dgvParamValues");
+                values.CurrentCell = values.Rows[1].Cells[2];
+                // What a click on the box's content (or Space) raises.
+                typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(values, new object[] { new DataGridViewCellEventArgs(2, 1) });
+                Assert.True(Db.Reload().TreatmentParameterDAO.GetItem("Shade").ParameterValueList[1].DisabledOnSingleJaw);
             }
         }
     }

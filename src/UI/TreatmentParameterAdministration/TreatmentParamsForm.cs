@@ -46,6 +46,10 @@ namespace WorkParamConfigTool.UI.TreatmentParameterAdministration
             dgvTreatmentParameters.AutoGenerateColumns = false;
             dgvTreatmentParameters.Columns.Add(new DataGridViewTextBoxColumn { HeaderText = "Short name", DataPropertyName = "ShortName" });
             dgvTreatmentParameters.Columns.Add(new DataGridViewTextBoxColumn { HeaderText = "Description", DataPropertyName = "Description" });
+            // Subscribed before binding: Mono selects row 0 on binding, and UpdateDefaultCandidates
+            // then unsubscribes and subscribes again, so each combo keeps one subscription.
+            cbDefaultForSingleJaw.SelectedValueChanged += SelectedValueChanged;
+            cbDefaultValueBothJaws.SelectedValueChanged += SelectedValueChanged;
             dgvTreatmentParameters.DataSource = _paramList;
 
             foreach (var p in _paramList)
@@ -63,6 +67,8 @@ namespace WorkParamConfigTool.UI.TreatmentParameterAdministration
 
             // Subscribed here so the checkbox edits can be committed immediately.
             dgvParamValues.CurrentCellDirtyStateChanged += dgvParamValues_CurrentCellDirtyStateChanged;
+            // Mono's checkbox cell toggles on a content click (or Space) without reporting the cell dirty.
+            dgvParamValues.CellContentClick += dgvParamValues_CurrentCellDirtyStateChanged;
 
             // Value short names are set only through the text box when a value is created.
             dgvParamValues.Columns.Add(new DataGridViewTextBoxColumn { HeaderText = "Short name", DataPropertyName = "ShortName", ReadOnly = true });
@@ -84,9 +90,6 @@ namespace WorkParamConfigTool.UI.TreatmentParameterAdministration
 
             cbDefaultForSingleJaw.DisplayMember = "Description";
             cbDefaultValueBothJaws.DisplayMember = "Description";
-
-            cbDefaultForSingleJaw.SelectedValueChanged += SelectedValueChanged;
-            cbDefaultValueBothJaws.SelectedValueChanged += SelectedValueChanged;
         }
 
         /// <summary>
@@ -176,6 +179,10 @@ namespace WorkParamConfigTool.UI.TreatmentParameterAdministration
                         // CancelEdit raises the dirty-state event again; the flag set just above
                         // makes the handler swallow that one call.
                         dgvParamValues.CancelEdit();
+                        // Mono's CancelEdit neither raises that event nor drops the checkbox's
+                        // toggled state: the tick would stay shown and the next click be swallowed.
+                        _ignoreCurrentCellDirtyStateChanged = false;
+                        ((IDataGridViewEditingCell)cell).EditingCellValueChanged = false;
                         return;
                     }
 
@@ -210,13 +217,14 @@ namespace WorkParamConfigTool.UI.TreatmentParameterAdministration
 
                 var paramValueList = selectedParam.ParameterValueList;
 
+                // A fresh BindingContext gives the values grid its own currency manager, apart
+                // from the form's shared one. Set before binding: Mono's grid does not stop listening
+                // to the old context's manager, so each added or removed value would reach it twice.
+                dgvParamValues.BindingContext = new BindingContext();
+
                 dgvParamValues.DataSource = new BindingList<TextualTreatmentParameterValue>(paramValueList);
 
                 UpdateDefaultCandidates(selectedParam);
-
-                // A fresh BindingContext gives the values grid its own currency manager, apart
-                // from the form's shared one.
-                dgvParamValues.BindingContext = new BindingContext();
 
                 // With no values there is no row selection event, so the value controls are reset
                 // here instead.
@@ -474,6 +482,9 @@ namespace WorkParamConfigTool.UI.TreatmentParameterAdministration
             _daoFactory.TreatmentParameterDAO.Save(param);
 
             var rowCount = dgvParamValues.Rows.Count;
+            // Mono has already selected a neighbour while removing the row, reading the shifted
+            // list; clear that, so the selection below reaches dgvParamValues_RowStateChanged.
+            dgvParamValues.ClearSelection();
 
             if (rowCount > 0)
             {
