@@ -1160,8 +1160,10 @@ namespace WorkParamConfigTool
 		private void ResetActualSelectedImage()
 		{
 			// The selection is restored only when the image is still in the list and differs from
-			// the current one, so no needless change event is raised.
-			if (this._actualSelectedImage != null && this._materialImages2Assign != null && this._materialImages2Assign.Contains(_actualSelectedImage) && !this.comboBox_usedImages.SelectedItem.Equals(this._actualSelectedImage))
+			// the current one, so no needless change event is raised. Under Mono the combo box has no
+			// selected item after its list was emptied and refilled, so the comparison starts from
+			// the image, which is not null here.
+			if (this._actualSelectedImage != null && this._materialImages2Assign != null && this._materialImages2Assign.Contains(_actualSelectedImage) && !this._actualSelectedImage.Equals(this.comboBox_usedImages.SelectedItem))
 			{
 				this.comboBox_usedImages.SelectedItem = this._actualSelectedImage;
 			}

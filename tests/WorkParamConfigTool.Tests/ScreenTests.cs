@@ -256,5 +256,38 @@ namespace WorkParamConfigTool.Tests
                 Assert.Equal("Zr", Find<ListBox>(form, "lbMaterials").Items.Cast<Material>().Single().ShortName);
             }
         }
+
+        [Fact]
+        public void MaterialFormStaysOpenAfterImagesManagerOkAndSavesTheAddedImage()
+        {
+            var file = Path.Combine(Db.Dir, "zircon.png");
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "GenericMaterialImages", "Ceramic.png"), file);
+            Db.Dao.MaterialDAO.Save(new Material { ShortName = "ZirconA" });
+            using (var timer = new Timer { Interval = 100 })
+            using (var form = Show(new MaterialForm(new ConfigurationData(), new LabControl(), null, Db.Dao.MaterialDAO.GetItem("ZirconA"), Db.Dao)))
+            {
+                // The manager is modal: once it is open, the file dialog's result is put into its
+                // shown list and Ok is clicked.
+                timer.Tick += (s, e) =>
+                {
+                    var manager = Application.OpenForms.OfType<MaterialImagesManager>().SingleOrDefault();
+                    if (manager == null) { return; }
+                    timer.Stop();
+                    ((IList<MaterialImage>)typeof(MaterialImagesManager)
+                        .GetField("_showedList", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(manager)).Add(new MaterialImage(file, true));
+                    Find<Button>(manager, "buttonOk").PerformClick();
+                };
+                timer.Start();
+                Find<Button>(form, "button1").PerformClick();
+                var images = Find<ComboBox>(form, "comboBox_usedImages");
+                images.SelectedItem = images.Items.Cast<MaterialImage>().Single(i => i.Name == "zircon.png");
+                Find<Button>(form, "bSubmit").PerformClick();
+                Assert.False(form.Visible);
+            }
+
+            var dao = Db.Reload();
+            Assert.Equal("zircon.png", dao.MaterialDAO.GetItem("ZirconA").ImageName);
+            Assert.NotNull(dao.MaterialImageDAO.GetItem("zircon.png"));
+        }
     }
 }
