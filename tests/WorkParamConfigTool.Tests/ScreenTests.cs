@@ -289,5 +289,38 @@ namespace WorkParamConfigTool.Tests
             Assert.Equal("zircon.png", dao.MaterialDAO.GetItem("ZirconA").ImageName);
             Assert.NotNull(dao.MaterialImageDAO.GetItem("zircon.png"));
         }
+
+        private static void AddValues(MaterialForm form, params string[] values)
+        {
+            foreach (var value in values)
+            {
+                Find<Button>(form, "bNewParamValue").PerformClick();
+                Find<TextBox>(form, "tBParamValueShortName").Text = value;
+                Find<Button>(form, "bAddParamValue").PerformClick();
+            }
+        }
+
+        [Fact]
+        public void MaterialFormRefusesAValueNameTwiceInOneParameterOnly()
+        {
+            Db.Dao.MaterialPropertyDAO.Save(new MaterialProperty { ShortName = "Shade" });
+            foreach (var name in new[] { "ZirconA", "GlassB" })
+            {
+                using (var form = Show(new MaterialForm(new ConfigurationData(), new LabControl(), null, null, Db.Dao)))
+                {
+                    Find<TextBox>(form, "txtShortName").Text = name;
+                    Find<ListBox>(form, "lbUnusedProperties").SelectedIndex = 0;
+                    Find<Button>(form, "bAddOne").PerformClick();
+                    AddValues(form, "A1");
+                    Find<CheckBox>(form, "checkBoxIsDefaultValue").Checked = true;
+                    AddValues(form, "A1");
+                    Find<Button>(form, "bSubmit").PerformClick();
+                }
+                Assert.Equal("Short name 'A1' is already in use. Please choose another short name", _messageBoxes.Single());
+                _messageBoxes.Clear();
+            }
+
+            Assert.All(Db.Reload().MaterialDAO.GetItems(), m => Assert.Equal("A1", m.MaterialParameters.Single().Values.Single().ShortName));
+        }
     }
 }

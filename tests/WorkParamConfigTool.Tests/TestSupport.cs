@@ -53,7 +53,7 @@ namespace WorkParamConfigTool.Tests
     public abstract class FormTest : IDisposable
     {
         protected readonly TempDb Db = new TempDb();
-        private readonly List<string> _messageBoxes = new List<string>();
+        protected readonly List<string> _messageBoxes = new List<string>();
         private readonly Timer _watch = new Timer { Interval = 100 };
 
         protected FormTest()

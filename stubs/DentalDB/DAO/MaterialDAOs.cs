@@ -33,13 +33,12 @@ namespace DentalDB.Base.WorkParameters.DAO
         }
 
         /// <summary>
-        /// Points the material's parameters at the stored material properties (by short name)
-        /// and its default categories at the one Category.DefaultCategory, so that a copied
-        /// material shares them too.
+        /// Points the material's parameters at the stored material properties (by short name),
+        /// and puts each value into its category's values, which a new short name is checked
+        /// against.
         /// </summary>
         internal static void Relink(Material material, WorkParamsInfo info)
         {
-            var shared = Category.DefaultCategory;
             foreach (var parameter in material.MaterialParameters)
             {
                 parameter.Material = material;
@@ -49,24 +48,12 @@ namespace DentalDB.Base.WorkParameters.DAO
                     parameter.MaterialProperty = property;
                 }
 
-                for (var i = 0; i < parameter.CategoryList.Count; i++)
-                {
-                    if (parameter.CategoryList[i].IsDefault)
-                    {
-                        parameter.CategoryList[i] = shared;
-                    }
-                }
-
                 foreach (var value in parameter.Values)
                 {
                     value.Parameter = parameter;
-                    if (value.Category != null && value.Category.IsDefault)
+                    if (value.Category != null && !value.Category.Values.Contains(value))
                     {
-                        value.Category = shared;
-                        if (!shared.Values.Contains(value))
-                        {
-                            shared.Values.Add(value);
-                        }
+                        value.Category.Values.Add(value);
                     }
                 }
             }

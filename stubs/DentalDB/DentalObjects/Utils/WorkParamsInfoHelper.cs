@@ -1,12 +1,9 @@
 // Small working replacement of the maker's DentalDB library.
 using System;
 using System.IO;
-using System.Linq;
 using System.Runtime.Serialization;
 using System.Xml;
 using DentalConfig.Utils;
-using DentalDB.Base.WorkParameters.DAO;
-using DentalDB.Base.WorkParameters.Model.Materials;
 using DentalDB.Base.WorkParameters.Model.Treatment.Parameters;
 using DentalDB.DataAccess.Model;
 
@@ -50,7 +47,6 @@ namespace DentalDB.DentalObjects.Utils
                 {
                     throw new InvalidDataException(string.Format("The work parameter database {0} cannot be read.", path), exception);
                 }
-                AdoptDefaultCategory(info);
                 info.FileName = saveChanges ? path : null;
             }
             else if (createIfMissing)
@@ -84,26 +80,6 @@ namespace DentalDB.DentalObjects.Utils
                 var directory = Path.GetDirectoryName(Path.GetFullPath(info.FileName));
                 Directory.CreateDirectory(directory);
                 File.WriteAllBytes(info.FileName, buffer.ToArray());
-            }
-        }
-
-        /// <summary>
-        /// Makes the loaded default category the shared Category.DefaultCategory, so that it
-        /// stays one object after loading.
-        /// </summary>
-        private static void AdoptDefaultCategory(WorkParamsInfo info)
-        {
-            var parameters = info.Materials.SelectMany(m => m.MaterialParameters).ToList();
-            var loaded = parameters.SelectMany(p => p.CategoryList)
-                .Concat(parameters.SelectMany(p => p.Values).Select(v => v.Category))
-                .FirstOrDefault(c => c != null && c.IsDefault);
-            if (loaded != null)
-            {
-                Category.DefaultCategory = loaded;
-            }
-            foreach (var material in info.Materials)
-            {
-                MaterialDAO.Relink(material, info);
             }
         }
     }

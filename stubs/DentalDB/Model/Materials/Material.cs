@@ -161,21 +161,22 @@ namespace DentalDB.Base.WorkParameters.Model.Materials
     }
 
     /// <summary>
-    /// A group of material parameter values. The default category is one object shared by
-    /// all parameters.
+    /// A group of material parameter values. Each parameter has a default category of its own.
     /// </summary>
     [Serializable]
     public class Category
     {
         internal const string DefaultCategoryName = "Default";
 
-        private static Category _defaultCategory = new Category { ShortName = DefaultCategoryName };
         private List<TextualMaterialParameterValue> _values = new List<TextualMaterialParameterValue>();
 
+        /// <summary>
+        /// A new default category, so that value short names of one parameter do not clash
+        /// with another's.
+        /// </summary>
         public static Category DefaultCategory
         {
-            get { return _defaultCategory; }
-            internal set { _defaultCategory = value; }
+            get { return new Category { ShortName = DefaultCategoryName }; }
         }
 
         public string ShortName { get; set; }
@@ -194,11 +195,6 @@ namespace DentalDB.Base.WorkParameters.Model.Materials
         {
             get { return _values; }
             set { _values = value == null ? new List<TextualMaterialParameterValue>() : new List<TextualMaterialParameterValue>(value); }
-        }
-
-        internal bool IsDefault
-        {
-            get { return ShortName == DefaultCategoryName; }
         }
     }
 }
