@@ -322,5 +322,29 @@ namespace WorkParamConfigTool.Tests
 
             Assert.All(Db.Reload().MaterialDAO.GetItems(), m => Assert.Equal("A1", m.MaterialParameters.Single().Values.Single().ShortName));
         }
+
+        [Fact]
+        public void MaterialFormAddsAValueToASavedNewMaterial()
+        {
+            Db.Dao.MaterialPropertyDAO.Save(new MaterialProperty { ShortName = "Shade" });
+            using (var form = Show(new MaterialForm(new ConfigurationData(), new LabControl(), null, null, Db.Dao)))
+            {
+                Find<TextBox>(form, "txtShortName").Text = "GlassB";
+                Find<ListBox>(form, "lbUnusedProperties").SelectedIndex = 0;
+                Find<Button>(form, "bAddOne").PerformClick();
+                AddValues(form, "B1");
+                Find<CheckBox>(form, "checkBoxIsDefaultValue").Checked = true;
+                Find<Button>(form, "bSubmit").PerformClick();
+            }
+            using (var form = Show(new MaterialForm(new ConfigurationData(), new LabControl(), null, Db.Dao.MaterialDAO.GetItem("GlassB"), Db.Dao)))
+            {
+                AddValues(form, "B2");
+                Find<Button>(form, "bSubmit").PerformClick();
+            }
+
+            var parameter = Db.Reload().MaterialDAO.GetItem("GlassB").MaterialParameters.Single();
+            Assert.Equal(new[] { "B1", "B2" }, parameter.Values.Select(v => v.ShortName));
+            Assert.Equal("B1", parameter.DefaultValue.ShortName);
+        }
     }
 }

@@ -136,9 +136,19 @@ namespace DentalDB.Base.WorkParameters.Model.Materials
 
         public TextualMaterialParameterValue DefaultValue { get; set; }
 
+        /// <summary>
+        /// The parameter's categories, among them always the categories its values are in.
+        /// </summary>
         public IList<Category> CategoryList
         {
-            get { return _categoryList; }
+            get
+            {
+                foreach (var category in _values.Select(v => v.Category).Where(c => c != null && !_categoryList.Contains(c)))
+                {
+                    _categoryList.Add(category);
+                }
+                return _categoryList;
+            }
         }
     }
 
@@ -162,6 +172,8 @@ namespace DentalDB.Base.WorkParameters.Model.Materials
 
     /// <summary>
     /// A group of material parameter values. Each parameter has a default category of its own.
+    /// Categories of the same short name are equal, as the material form matches them by short
+    /// name, also when it asks whether a parameter's categories hold the default category.
     /// </summary>
     [Serializable]
     public class Category
@@ -195,6 +207,17 @@ namespace DentalDB.Base.WorkParameters.Model.Materials
         {
             get { return _values; }
             set { _values = value == null ? new List<TextualMaterialParameterValue>() : new List<TextualMaterialParameterValue>(value); }
+        }
+
+        public override bool Equals(object obj)
+        {
+            var other = obj as Category;
+            return other != null && other.ShortName == ShortName;
+        }
+
+        public override int GetHashCode()
+        {
+            return ShortName == null ? 0 : ShortName.GetHashCode();
         }
     }
 }
