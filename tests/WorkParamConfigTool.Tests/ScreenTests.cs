@@ -346,5 +346,95 @@ namespace WorkParamConfigTool.Tests
                 Assert.True(Db.Reload().TreatmentParameterDAO.GetItem("Shade").ParameterValueList[1].DisabledOnSingleJaw);
             }
         }
+
+        [Fact]
+        public void MaterialFormStaysOpenAfterImagesManagerOkAndSavesTheAddedImage()
+        {
+            var file = Path.Combine(Db.Dir, "zircon.png");
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "GenericMaterialImages", "Ceramic.png"), file);
+            Db.Dao.MaterialDAO.Save(new Material { ShortName = "ZirconA" });
+            using (var timer = new Timer { Interval = 100 })
+            using (var form = Show(new MaterialForm(new ConfigurationData(), new LabControl(), null, Db.Dao.MaterialDAO.GetItem("ZirconA"), Db.Dao)))
+            {
+                // The manager is modal: once it is open, the file dialog's result is put into its
+                // shown list and Ok is clicked.
+                timer.Tick += (s, e) =>
+                {
+                    var manager = Application.OpenForms.OfType<MaterialImagesManager>().SingleOrDefault();
+                    if (manager == null) { return; }
+                    timer.Stop();
+                    ((IList<MaterialImage>)typeof(MaterialImagesManager)
+                        .GetField("_showedList", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(manager)).Add(new MaterialImage(file, true));
+                    Find<Button>(manager, "buttonOk").PerformClick();
+                };
+                timer.Start();
+                Find<Button>(form, "button1").PerformClick();
+                var images = Find<ComboBox>(form, "comboBox_usedImages");
+                images.SelectedItem = images.Items.Cast<MaterialImage>().Single(i => i.Name == "zircon.png");
+                Find<Button>(form, "bSubmit").PerformClick();
+                Assert.False(form.Visible);
+            }
+
+            var dao = Db.Reload();
+            Assert.Equal("zircon.png", dao.MaterialDAO.GetItem("ZirconA").ImageName);
+            Assert.NotNull(dao.MaterialImageDAO.GetItem("zircon.png"));
+        }
+
+        private static void AddValues(MaterialForm form, params string[] values)
+        {
+            foreach (var value in values)
+            {
+                Find<Button>(form, "bNewParamValue").PerformClick();
+                Find<TextBox>(form, "tBParamValueShortName").Text = value;
+                Find<Button>(form, "bAddParamValue").PerformClick();
+            }
+        }
+
+        [Fact]
+        public void MaterialFormRefusesAValueNameTwiceInOneParameterOnly()
+        {
+            Db.Dao.MaterialPropertyDAO.Save(new MaterialProperty { ShortName = "Shade" });
+            foreach (var name in new[] { "ZirconA", "GlassB" })
+            {
+                using (var form = Show(new MaterialForm(new ConfigurationData(), new LabControl(), null, null, Db.Dao)))
+                {
+                    Find<TextBox>(form, "txtShortName").Text = name;
+                    Find<ListBox>(form, "lbUnusedProperties").SelectedIndex = 0;
+                    Find<Button>(form, "bAddOne").PerformClick();
+                    AddValues(form, "A1");
+                    Find<CheckBox>(form, "checkBoxIsDefaultValue").Checked = true;
+                    AddValues(form, "A1");
+                    Find<Button>(form, "bSubmit").PerformClick();
+                }
+                Assert.Equal("Short name 'A1' is already in use. Please choose another short name", _messageBoxes.Single());
+                _messageBoxes.Clear();
+            }
+
+            Assert.All(Db.Reload().MaterialDAO.GetItems(), m => Assert.Equal("A1", m.MaterialParameters.Single().Values.Single().ShortName));
+        }
+
+        [Fact]
+        public void MaterialFormAddsAValueToASavedNewMaterial()
+        {
+            Db.Dao.MaterialPropertyDAO.Save(new MaterialProperty { ShortName = "Shade" });
+            using (var form = Show(new MaterialForm(new ConfigurationData(), new LabControl(), null, null, Db.Dao)))
+            {
+                Find<TextBox>(form, "txtShortName").Text = "GlassB";
+                Find<ListBox>(form, "lbUnusedProperties").SelectedIndex = 0;
+                Find<Button>(form, "bAddOne").PerformClick();
+                AddValues(form, "B1");
+                Find<CheckBox>(form, "checkBoxIsDefaultValue").Checked = true;
+                Find<Button>(form, "bSubmit").PerformClick();
+            }
+            using (var form = Show(new MaterialForm(new ConfigurationData(), new LabControl(), null, Db.Dao.MaterialDAO.GetItem("GlassB"), Db.Dao)))
+            {
+                AddValues(form, "B2");
+                Find<Button>(form, "bSubmit").PerformClick();
+            }
+
+            var parameter = Db.Reload().MaterialDAO.GetItem("GlassB").MaterialParameters.Single();
+            Assert.Equal(new[] { "B1", "B2" }, parameter.Values.Select(v => v.ShortName));
+            Assert.Equal("B1", parameter.DefaultValue.ShortName);
+        }
     }
 }

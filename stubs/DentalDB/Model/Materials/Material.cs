@@ -136,9 +136,19 @@ namespace DentalDB.Base.WorkParameters.Model.Materials
 
         public TextualMaterialParameterValue DefaultValue { get; set; }
 
+        /// <summary>
+        /// The parameter's categories, among them always the categories its values are in.
+        /// </summary>
         public IList<Category> CategoryList
         {
-            get { return _categoryList; }
+            get
+            {
+                foreach (var category in _values.Select(v => v.Category).Where(c => c != null && !_categoryList.Contains(c)))
+                {
+                    _categoryList.Add(category);
+                }
+                return _categoryList;
+            }
         }
     }
 
@@ -161,21 +171,24 @@ namespace DentalDB.Base.WorkParameters.Model.Materials
     }
 
     /// <summary>
-    /// A group of material parameter values. The default category is one object shared by
-    /// all parameters.
+    /// A group of material parameter values. Each parameter has a default category of its own.
+    /// Categories of the same short name are equal, as the material form matches them by short
+    /// name, also when it asks whether a parameter's categories hold the default category.
     /// </summary>
     [Serializable]
     public class Category
     {
         internal const string DefaultCategoryName = "Default";
 
-        private static Category _defaultCategory = new Category { ShortName = DefaultCategoryName };
         private List<TextualMaterialParameterValue> _values = new List<TextualMaterialParameterValue>();
 
+        /// <summary>
+        /// A new default category, so that value short names of one parameter do not clash
+        /// with another's.
+        /// </summary>
         public static Category DefaultCategory
         {
-            get { return _defaultCategory; }
-            internal set { _defaultCategory = value; }
+            get { return new Category { ShortName = DefaultCategoryName }; }
         }
 
         public string ShortName { get; set; }
@@ -196,9 +209,15 @@ namespace DentalDB.Base.WorkParameters.Model.Materials
             set { _values = value == null ? new List<TextualMaterialParameterValue>() : new List<TextualMaterialParameterValue>(value); }
         }
 
-        internal bool IsDefault
+        public override bool Equals(object obj)
         {
-            get { return ShortName == DefaultCategoryName; }
+            var other = obj as Category;
+            return other != null && other.ShortName == ShortName;
+        }
+
+        public override int GetHashCode()
+        {
+            return ShortName == null ? 0 : ShortName.GetHashCode();
         }
     }
 }
