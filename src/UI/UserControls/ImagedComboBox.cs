@@ -32,6 +32,8 @@ namespace WorkParamConfigTool.UI.UserControls
 
             e.ItemHeight = item.DesiredImageSize.Height + (_Margin * 2);
             e.ItemWidth = item.DesiredImageSize.Width + (_Margin * 2);
+            // Mono sizes the drop-down list by ItemHeight, not by the measured heights.
+            ItemHeight = e.ItemHeight;
 
             base.OnMeasureItem(e);
         }
