@@ -451,6 +451,7 @@ namespace WorkParamConfigTool
 			Material m = new Material();
 			m.ShortName = txtShortName.Text;
 			m.NoBridgeConnectors = cbNoBridgeConnectors.Checked;
+			m.ImageName = MaterialImage.IsDummyMaterialImage(this.comboBox_usedImages.Text) ? null : this.comboBox_usedImages.Text;
 
 			foreach (MaterialProperty mp in _materialPropertiesInUse)
 			{
@@ -1099,7 +1100,7 @@ namespace WorkParamConfigTool
 			if (_Material != null)
 			{
 				// The image name is set before saving. The dummy entry is stored as null. A new
-				// material is not changed here, because _Material is still null.
+				// material gets its image in SaveNew, because _Material is still null.
 				if (!MaterialImage.IsDummyMaterialImage(this.comboBox_usedImages.Text))
 				{
 					_Material.ImageName = this.comboBox_usedImages.Text;

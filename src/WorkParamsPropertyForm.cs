@@ -1035,6 +1035,12 @@ namespace WorkParamConfigTool
         private void bRemoveMaterialSpecificValues_Click(object sender, EventArgs e)
         {
             bool isEnabled = this.tBWorkSN.Enabled;
+            if (isEnabled || !Utils.Helper.ConfirmDangerousOperation())
+            {
+                return;
+            }
+            _selectedWorkType.UsedMaterials.Clear();
+            _daoFactory.WorkTypeDAO.Save(_selectedWorkType);
         }
 
         private void onLoad(object sender, EventArgs e)

@@ -108,6 +108,8 @@ namespace WorkParamConfigTool.Tests
                 }
                 Find<CheckBox>(form, "checkBoxIsDefaultValue").Checked = true;
                 Find<CheckedListBox>(form, "clbCompatibleMaterials").SetItemChecked(MaterialPrototypeHelper.MaterialPrototypes.FindIndex(p => p.Id == "ZI"), true);
+                var images = Find<ComboBox>(form, "comboBox_usedImages");
+                images.SelectedItem = images.Items.Cast<MaterialImage>().Single(i => i.Name == "*Metal");
                 Find<Button>(form, "bSubmit").PerformClick();
             }
 
@@ -118,6 +120,7 @@ namespace WorkParamConfigTool.Tests
             Assert.Equal(new[] { "A1", "A2" }, parameter.Values.Select(v => v.ShortName));
             Assert.Equal("A2", parameter.DefaultValue.ShortName);
             Assert.Equal(new[] { "ZI" }, zirconia.CompatibleMaterialIds);
+            Assert.Equal("*Metal", zirconia.ImageName);
         }
 
         [Fact]
@@ -435,6 +438,36 @@ namespace WorkParamConfigTool.Tests
             var parameter = Db.Reload().MaterialDAO.GetItem("GlassB").MaterialParameters.Single();
             Assert.Equal(new[] { "B1", "B2" }, parameter.Values.Select(v => v.ShortName));
             Assert.Equal("B1", parameter.DefaultValue.ShortName);
+        }
+
+        [Fact]
+        public void WorkTypeFormClearsMaterialDependentDefaultsAfterConfirmation()
+        {
+            AddParameters();
+            var shade = (TextualParameter)Db.Dao.WorkParameterDAO.GetItem("Shade");
+            var zr = new Material { ShortName = "Zr" };
+            Db.Dao.MaterialDAO.Save(zr);
+            var crown = new WorkType { ShortName = "Crown" };
+            crown.TextualWorkTypeParameters.Add(new TextualWorkTypeParameter { Parameter = shade, Value = shade.ParameterList[0] });
+            var definition = new WorkDefinition { Material = zr };
+            definition.TextualWorkTypeParameters.Add(new TextualWorkTypeParameter { Parameter = shade, Value = shade.ParameterList[1] });
+            crown.UsedMaterials.Add(definition);
+            Db.Dao.WorkTypeDAO.Save(crown);
+            using (var parent = new WorkParamsForm())
+            {
+                Find<ListBox>(parent, "lbWorkTypes").SelectedIndex = 0;
+                using (var form = Show(new WorkParamsPropertyForm(new ConfigurationData(), new LabControl(), parent, false, Db.Dao)))
+                {
+                    _answer = "Yes";
+                    Find<Button>(form, "bRemoveMaterialSpecificValues").PerformClick();
+                }
+            }
+
+            var stored = Db.Reload().WorkTypeDAO;
+            Assert.Empty(stored.GetItem("Crown").UsedMaterials);
+            Assert.Equal("A1", stored.GetItem("Crown").TextualWorkTypeParameters.Single().Value.ShortName);
+            IList<WorkDefinition> users = new List<WorkDefinition>();
+            Assert.False(stored.IsTextualParameterValueInUseByWorkDefinition(shade.ParameterList[1], ref users));
         }
     }
 }

@@ -54,6 +54,10 @@ namespace WorkParamConfigTool.Tests
     {
         protected readonly TempDb Db = new TempDb();
         protected readonly List<string> _messageBoxes = new List<string>();
+        /// <summary>
+        /// When set, a message box is answered with the button of this text instead.
+        /// </summary>
+        protected string _answer;
         private readonly Timer _watch = new Timer { Interval = 100 };
 
         protected FormTest()
@@ -62,6 +66,11 @@ namespace WorkParamConfigTool.Tests
             {
                 foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
                 {
+                    if (_answer != null)
+                    {
+                        box.Controls.OfType<Button>().Single(b => b.Text.Replace("&", "") == _answer).PerformClick();
+                        continue;
+                    }
                     var text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                     _messageBoxes.Add(text == null ? box.Text : (string)text.GetValue(box));
                     box.Close();
