@@ -469,5 +469,23 @@ namespace WorkParamConfigTool.Tests
             IList<WorkDefinition> users = new List<WorkDefinition>();
             Assert.False(stored.IsTextualParameterValueInUseByWorkDefinition(shade.ParameterList[1], ref users));
         }
+
+        [Fact]
+        public void WorkParameterFormOpensTextualParameterAndChangesItsDefault()
+        {
+            AddParameters();
+            using (var form = Show(new UI.WorkParameterProperty(Db.Dao.WorkParameterDAO.GetItem("Shade"), Db.Dao)))
+            {
+                var editor = Find<UserControl>(form, "workParameterModifierControl");
+                var values = Find<DataGridView>(editor, "dgvAvalValues");
+                values.CurrentCell = values.Rows[1].Cells[0];
+                Application.DoEvents();
+                Find<CheckBox>(editor, "cbIsDefaultValue").Checked = true;
+                Find<Button>(editor, "bSubmit").PerformClick();
+            }
+
+            var shade = (TextualParameter)Db.Reload().WorkParameterDAO.GetItem("Shade");
+            Assert.Equal("A2", shade.DefaultValue.ShortName);
+        }
     }
 }

@@ -59,9 +59,13 @@ namespace WorkParamConfigTool.Tests
         /// </summary>
         protected string _answer;
         private readonly Timer _watch = new Timer { Interval = 100 };
+        // An exception in an event handler is otherwise only printed by Mono.
+        private readonly System.Threading.ThreadExceptionEventHandler _error;
 
         protected FormTest()
         {
+            _error = (s, e) => _messageBoxes.Add(e.Exception.ToString());
+            Application.ThreadException += _error;
             _watch.Tick += (s, e) =>
             {
                 foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
@@ -97,6 +101,7 @@ namespace WorkParamConfigTool.Tests
         {
             Application.DoEvents();
             _watch.Dispose();
+            Application.ThreadException -= _error;
             Db.Dispose();
             Assert.True(_messageBoxes.Count == 0, "message box shown: " + string.Join(" | ", _messageBoxes));
         }

@@ -903,10 +903,14 @@ namespace WorkParamConfigTool.UI.UserControls
             if (cbIsDefaultValue.Checked)
             {
                 // Once checked, the box is disabled, so the default cannot be cleared by clicking.
-                // It is replaced only by checking the box on another row. SelectedRows[0] requires
-                // a selected row.
+                // It is replaced only by checking the box on another row.
                 cbIsDefaultValue.Enabled = false;
-                TextualDefaultValue = dgvAvalValues.SelectedRows[0].DataBoundItem as ParamTextValue;
+                // Mono reports a row's selection before SelectedRows holds it; that row is then
+                // the default already.
+                if (dgvAvalValues.SelectedRows.Count > 0)
+                {
+                    TextualDefaultValue = dgvAvalValues.SelectedRows[0].DataBoundItem as ParamTextValue;
+                }
             }
             else
             {
