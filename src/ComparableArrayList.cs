@@ -109,7 +109,9 @@ namespace WorkParamConfigTool
 		/// </summary>
 		public override object Clone()
 		{
-			return base.Clone();
+			ComparableArrayList copy = new ComparableArrayList();
+			copy.AddRange(this);
+			return copy;
 		}//Clone
 
 	}

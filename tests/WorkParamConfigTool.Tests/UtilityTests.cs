@@ -30,6 +30,9 @@ namespace WorkParamConfigTool.Tests
             var first = List("a", "a", "b");
             Assert.Equal(new[] { "a", "b" }, ComparableArrayList.Complement(first, List("a", "c")).Cast<string>());
             Assert.Equal(3, first.Count);
+
+            var copy = (ComparableArrayList)first.Clone();
+            Assert.True(copy.Equals(List("b", "a", "a")));
         }
 
         [Fact]
