@@ -229,6 +229,28 @@ namespace WorkParamConfigTool.Tests
         }
 
         [Fact]
+        public void CustomInfoFieldsFormSavesTheRowSelectedAfterADelete()
+        {
+            foreach (var name in new[] { "Doctor", "Patient", "Lab" })
+            {
+                Db.Dao.JobCustomInfoFieldDAO.Save(new JobCustomInfoField { ShortName = name });
+            }
+            using (var form = Show(new UI.CustomInfoFieldAdministration.CustomInfoFieldsForm()))
+            {
+                var grid = Find<DataGridView>(form, "dgvCustomInfoFields");
+                grid.CurrentCell = grid.Rows[0].Cells[0];
+                Find<Button>(form, "bDelete").PerformClick();
+                Assert.Equal("Patient", Find<TextBox>(form, "tbMatPropertyShortName").Text);
+                Find<CheckBox>(form, "cbIsRequired").Checked = true;
+                Find<Button>(form, "bSave").PerformClick();
+            }
+
+            var fields = Db.Reload().JobCustomInfoFieldDAO.GetItems();
+            Assert.Equal(new[] { "Patient", "Lab" }, fields.Select(f => f.ShortName));
+            Assert.Equal(new[] { true, false }, fields.Select(f => f.IsRequired));
+        }
+
+        [Fact]
         public void MaterialListLayoutFormReplacesTheStoredLayout()
         {
             Db.Dao.MaterialListLayoutDAO.Save(new MaterialListLayout { Columns = 2 });

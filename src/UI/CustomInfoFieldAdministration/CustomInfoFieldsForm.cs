@@ -189,14 +189,20 @@ namespace WorkParamConfigTool.UI.CustomInfoFieldAdministration
 
             _daoFactory.JobCustomInfoFieldDAO.DeleteItem(customInfoField);
             _properties.Remove(customInfoField);
+            // Mono selects the neighbour while removing the row, reading the shifted list; select
+            // it once more, so that the editor loads the row shown as selected.
+            if (dgvCustomInfoFields.SelectedRows.Count > 0)
+            {
+                DataGridViewRow neighbour = dgvCustomInfoFields.SelectedRows[0];
+                dgvCustomInfoFields.ClearSelection();
+                neighbour.Selected = true;
+            }
 
             if (dgvCustomInfoFields.Rows.Count == 0)
             {
                 tbMatPropertyShortName.Text = "";
                 bDelete.Enabled = false;
             }
-
-            tbMatPropertyShortName.Text = "";
         }
         #endregion
 
