@@ -373,6 +373,30 @@ namespace WorkParamConfigTool.Tests
         }
 
         [Fact]
+        public void TreatmentParamsFormDropsTheDefaultsOfADeletedValue()
+        {
+            AddTreatmentParameter("Shade");
+            var shade = Db.Dao.TreatmentParameterDAO.GetItem("Shade");
+            shade.DefaultValueOnBothJaws = shade.DefaultValue;
+            Db.Dao.TreatmentParameterDAO.Save(shade);
+            using (var form = Show(new UI.TreatmentParameterAdministration.TreatmentParamsForm(Db.Dao)))
+            {
+                _answer = "Yes";
+                Find<Button>(form, "bDeleteParamValue").PerformClick();
+                foreach (var name in new[] { "cbDefaultForSingleJaw", "cbDefaultValueBothJaws" })
+                {
+                    var combo = Find<ComboBox>(form, name);
+                    Assert.Equal(new[] { "A2", "B2" }, combo.Items.Cast<TextualTreatmentParameterValue>().Skip(1).Select(v => v.ShortName));
+                    Assert.Equal(0, combo.SelectedIndex);
+                }
+            }
+
+            var saved = Db.Reload().TreatmentParameterDAO.GetItem("Shade");
+            Assert.Null(saved.DefaultValue);
+            Assert.Null(saved.DefaultValueOnBothJaws);
+        }
+
+        [Fact]
         public void MaterialFormStaysOpenAfterImagesManagerOkAndSavesTheAddedImage()
         {
             var file = Path.Combine(Db.Dir, "zircon.png");

@@ -478,8 +478,18 @@ namespace WorkParamConfigTool.UI.TreatmentParameterAdministration
             (dgvParamValues.DataSource as IList<TextualTreatmentParameterValue>).
 				Remove(deleteParamValue);
             var param = dgvTreatmentParameters.SelectedRows[0].DataBoundItem as TextualTreatmentParameter;
+            // A default that was the deleted value falls back to the placeholder (none).
+            if (param.DefaultValue == deleteParamValue)
+            {
+                param.DefaultValue = null;
+            }
+            if (param.DefaultValueOnBothJaws == deleteParamValue)
+            {
+                param.DefaultValueOnBothJaws = null;
+            }
 
             _daoFactory.TreatmentParameterDAO.Save(param);
+            UpdateDefaultCandidates(param);
 
             var rowCount = dgvParamValues.Rows.Count;
             // Mono has already selected a neighbour while removing the row, reading the shifted
