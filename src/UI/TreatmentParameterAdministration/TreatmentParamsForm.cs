@@ -455,6 +455,10 @@ namespace WorkParamConfigTool.UI.TreatmentParameterAdministration
 
             // Values are persisted by saving the owning parameter, which carries the whole list.
             _daoFactory.TreatmentParameterDAO.Save(param);
+            // The default lists take the new value. Their rebinding of the values grid makes Mono
+            // select row 0 as well, so that selection is cleared before the new row is selected.
+            UpdateDefaultCandidates(param);
+            dgvParamValues.ClearSelection();
 
             dgvParamValues.Rows[dgvParamValues.Rows.Count - 1].Selected = true;
         }
