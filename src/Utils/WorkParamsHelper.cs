@@ -41,6 +41,11 @@ namespace WorkParamConfigTool.Utils
                     Console.WriteLine("Unsupported file extension " + ext);
                     return;
             }
+            // A file that could not be read was reported above and leaves nothing to hash.
+            if (workParamsFromDentalProject == null)
+            {
+                return;
+            }
 
             string sourceDir = Path.GetDirectoryName(inputFileName); ;
             string resultFileName = null;
