@@ -76,10 +76,10 @@ namespace WorkParamConfigTool
                 }
                 catch (Exception exception)
                 {
-                    // Failures only go to the console, and the process still exits normally, so
-                    // callers cannot tell success from failure by exit state.
+                    // A failure also sets the exit code, so that callers can tell it from success.
                     Console.WriteLine(@"An error occurred storing work params data info.");
                     Console.WriteLine(exception.GetExceptionMessageIncludingInnerExceptions());
+                    Environment.ExitCode = 1;
                 }
             }
             else

@@ -44,6 +44,7 @@ namespace WorkParamConfigTool.Utils
             // A file that could not be read was reported above and leaves nothing to hash.
             if (workParamsFromDentalProject == null)
             {
+                Environment.ExitCode = 1;
                 return;
             }
 
@@ -65,6 +66,7 @@ namespace WorkParamConfigTool.Utils
                     Console.WriteLine("An error occurred storing work params data.");
                     Console.WriteLine(ExceptionHelper.GetExceptionMessageIncludingInnerExceptions(ex));
                     // Stops before hashing, so no .info file describes data that was not stored.
+                    Environment.ExitCode = 1;
                     return;
                 }
             }
@@ -94,6 +96,7 @@ namespace WorkParamConfigTool.Utils
             {
                 Console.WriteLine("An error occurred storing work params data info.");
                 Console.WriteLine(ExceptionHelper.GetExceptionMessageIncludingInnerExceptions(ex));
+                Environment.ExitCode = 1;
             }
         }
 

@@ -24,6 +24,7 @@ namespace WorkParamConfigTool.Tests
         private readonly string _app = Path.Combine(Path.GetTempPath(), "wpct-app-" + Guid.NewGuid().ToString("N"));
         private readonly string _db;
         private readonly DAOFactory _dao;
+        private int _exitCode;
 
         public CommandLineTests()
         {
@@ -67,6 +68,7 @@ namespace WorkParamConfigTool.Tests
                     process.Kill();
                     Assert.Fail("the program did not exit: " + string.Join(" ", args));
                 }
+                _exitCode = process.ExitCode;
                 return output.Result;
             }
         }
@@ -88,6 +90,18 @@ namespace WorkParamConfigTool.Tests
             Run(_app, "/generateWorkParamsInfo");
 
             AssertHashes(_db + ".info", File.ReadAllBytes(_db));
+        }
+
+        [Fact]
+        public void ChecksumModesExitWithAFailureCodeWhenTheDatabaseCannotBeRead()
+        {
+            File.Delete(_db);
+
+            Assert.Contains("An error occurred", Run(_app, "/generateWorkParamsInfo"));
+            Assert.Equal(1, _exitCode);
+            Run(_app, "/workParamsHelper", _db);
+            Assert.Equal(1, _exitCode);
+            Assert.False(File.Exists(_db + ".info"));
         }
 
         [Fact]
