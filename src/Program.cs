@@ -132,11 +132,9 @@ namespace WorkParamConfigTool
                             ref translations);
                     }
 
-                    // The file lands in the current working directory. The "hh" pattern is a
-                    // 12-hour clock without AM/PM, so runs twelve hours apart in the same second
-                    // would get the same name.
+                    // The file lands in the current working directory, named by the 24-hour time.
                     var file = File.Create("default_params_translation_" +
-                                           DateTime.Now.ToString(@"yyyy-MM-dd-hh-mm-ss", System.Globalization.CultureInfo.InvariantCulture) + ".xml");
+                                           DateTime.Now.ToString(@"yyyy-MM-dd-HH-mm-ss", System.Globalization.CultureInfo.InvariantCulture) + ".xml");
 
 
                     var xmlSerializer = ConfigBase.GetXmlSerializer(typeof(List<Translation>));
