@@ -229,6 +229,28 @@ namespace WorkParamConfigTool.Tests
         }
 
         [Fact]
+        public void CustomInfoFieldsFormSavesTheRowSelectedAfterADelete()
+        {
+            foreach (var name in new[] { "Doctor", "Patient", "Lab" })
+            {
+                Db.Dao.JobCustomInfoFieldDAO.Save(new JobCustomInfoField { ShortName = name });
+            }
+            using (var form = Show(new UI.CustomInfoFieldAdministration.CustomInfoFieldsForm()))
+            {
+                var grid = Find<DataGridView>(form, "dgvCustomInfoFields");
+                grid.CurrentCell = grid.Rows[0].Cells[0];
+                Find<Button>(form, "bDelete").PerformClick();
+                Assert.Equal("Patient", Find<TextBox>(form, "tbMatPropertyShortName").Text);
+                Find<CheckBox>(form, "cbIsRequired").Checked = true;
+                Find<Button>(form, "bSave").PerformClick();
+            }
+
+            var fields = Db.Reload().JobCustomInfoFieldDAO.GetItems();
+            Assert.Equal(new[] { "Patient", "Lab" }, fields.Select(f => f.ShortName));
+            Assert.Equal(new[] { true, false }, fields.Select(f => f.IsRequired));
+        }
+
+        [Fact]
         public void MaterialListLayoutFormReplacesTheStoredLayout()
         {
             Db.Dao.MaterialListLayoutDAO.Save(new MaterialListLayout { Columns = 2 });
@@ -348,6 +370,30 @@ namespace WorkParamConfigTool.Tests
                     .Invoke(values, new object[] { new DataGridViewCellEventArgs(2, 1) });
                 Assert.True(Db.Reload().TreatmentParameterDAO.GetItem("Shade").ParameterValueList[1].DisabledOnSingleJaw);
             }
+        }
+
+        [Fact]
+        public void TreatmentParamsFormDropsTheDefaultsOfADeletedValue()
+        {
+            AddTreatmentParameter("Shade");
+            var shade = Db.Dao.TreatmentParameterDAO.GetItem("Shade");
+            shade.DefaultValueOnBothJaws = shade.DefaultValue;
+            Db.Dao.TreatmentParameterDAO.Save(shade);
+            using (var form = Show(new UI.TreatmentParameterAdministration.TreatmentParamsForm(Db.Dao)))
+            {
+                _answer = "Yes";
+                Find<Button>(form, "bDeleteParamValue").PerformClick();
+                foreach (var name in new[] { "cbDefaultForSingleJaw", "cbDefaultValueBothJaws" })
+                {
+                    var combo = Find<ComboBox>(form, name);
+                    Assert.Equal(new[] { "A2", "B2" }, combo.Items.Cast<TextualTreatmentParameterValue>().Skip(1).Select(v => v.ShortName));
+                    Assert.Equal(0, combo.SelectedIndex);
+                }
+            }
+
+            var saved = Db.Reload().TreatmentParameterDAO.GetItem("Shade");
+            Assert.Null(saved.DefaultValue);
+            Assert.Null(saved.DefaultValueOnBothJaws);
         }
 
         [Fact]

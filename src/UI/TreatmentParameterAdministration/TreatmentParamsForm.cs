@@ -455,6 +455,10 @@ namespace WorkParamConfigTool.UI.TreatmentParameterAdministration
 
             // Values are persisted by saving the owning parameter, which carries the whole list.
             _daoFactory.TreatmentParameterDAO.Save(param);
+            // The default lists take the new value. Their rebinding of the values grid makes Mono
+            // select row 0 as well, so that selection is cleared before the new row is selected.
+            UpdateDefaultCandidates(param);
+            dgvParamValues.ClearSelection();
 
             dgvParamValues.Rows[dgvParamValues.Rows.Count - 1].Selected = true;
         }
@@ -478,8 +482,18 @@ namespace WorkParamConfigTool.UI.TreatmentParameterAdministration
             (dgvParamValues.DataSource as IList<TextualTreatmentParameterValue>).
 				Remove(deleteParamValue);
             var param = dgvTreatmentParameters.SelectedRows[0].DataBoundItem as TextualTreatmentParameter;
+            // A default that was the deleted value falls back to the placeholder (none).
+            if (param.DefaultValue == deleteParamValue)
+            {
+                param.DefaultValue = null;
+            }
+            if (param.DefaultValueOnBothJaws == deleteParamValue)
+            {
+                param.DefaultValueOnBothJaws = null;
+            }
 
             _daoFactory.TreatmentParameterDAO.Save(param);
+            UpdateDefaultCandidates(param);
 
             var rowCount = dgvParamValues.Rows.Count;
             // Mono has already selected a neighbour while removing the row, reading the shifted
