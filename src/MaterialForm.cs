@@ -715,8 +715,8 @@ namespace WorkParamConfigTool
 
 					if (_currentParam != null)
 					{
-						// For a new material the one shared category list is cleared and refilled.
-						// It is not stored per property in _categoryModificationTable.
+						// For a new material the one shared category list is cleared and refilled from
+						// the parameter. It is not stored per property in _categoryModificationTable.
 						_avaliableCategories.Clear();
 						foreach (Category c in _currentParam.CategoryList)
 						{
@@ -762,8 +762,9 @@ namespace WorkParamConfigTool
 				TextualMaterialParameterValue val = dgvParamerValues.SelectedRows[0].DataBoundItem as TextualMaterialParameterValue;
 
 				// The default value cannot be deleted directly. Another value must be made default
-				// first, so the default always stays among the values.
-				if (val.Equals(_defaultValuesTable[val.Parameter.MaterialProperty]))
+				// first, so the default always stays among the values. A new material's property has
+				// no entry until a default is chosen.
+				if (_defaultValuesTable.ContainsKey(val.Parameter.MaterialProperty) && val.Equals(_defaultValuesTable[val.Parameter.MaterialProperty]))
 				{
 					MessageBox.Show("This value is default value, please select another value as default value first.");
 					return;
@@ -969,6 +970,12 @@ namespace WorkParamConfigTool
 					cat.Values = new List<TextualMaterialParameterValue>();
 
 					_avaliableCategories.Add(cat);
+					// A new material's parameter keeps its categories, as the shared list is refilled
+					// from it on each switch and SaveNew stores the parameter.
+					if (!IsSavedMaterial)
+					{
+						_currentParam.CategoryList.Add(cat);
+					}
 
 					bNewCategory.Enabled = true;
 					bAddCategory.Enabled = false;
@@ -999,6 +1006,10 @@ namespace WorkParamConfigTool
 				Category val = dgvAvaliableCategories.SelectedRows[0].DataBoundItem as Category;
 
 				_avaliableCategories.Remove(val);
+				if (!IsSavedMaterial)
+				{
+					_currentParam.CategoryList.Remove(val);
+				}
 				// The category's values are taken out of the grid list so that no value is left
 				// pointing to a removed category.
 				foreach (TextualMaterialParameterValue v in val.Values)

@@ -440,6 +440,47 @@ namespace WorkParamConfigTool.Tests
             Assert.Equal("B1", parameter.DefaultValue.ShortName);
         }
 
+        private static void AddCategory(MaterialForm form, string name)
+        {
+            Find<Button>(form, "bNewCategory").PerformClick();
+            Find<TextBox>(form, "tBCategoryShortName").Text = name;
+            Find<Button>(form, "bAddCategory").PerformClick();
+        }
+
+        [Fact]
+        public void MaterialFormKeepsANewMaterialsCategoryAndDeletesAValueNotDefault()
+        {
+            Db.Dao.MaterialPropertyDAO.Save(new MaterialProperty { ShortName = "Gloss" });
+            Db.Dao.MaterialPropertyDAO.Save(new MaterialProperty { ShortName = "Shade" });
+            using (var form = Show(new MaterialForm(new ConfigurationData(), new LabControl(), null, null, Db.Dao)))
+            {
+                Find<TextBox>(form, "txtShortName").Text = "GlassB";
+                var unused = Find<ListBox>(form, "lbUnusedProperties");
+                var used = Find<ListBox>(form, "lbUsedProperties");
+                unused.SelectedItem = unused.Items.Cast<MaterialProperty>().Single(p => p.ShortName == "Shade");
+                Find<Button>(form, "bAddOne").PerformClick();
+                AddCategory(form, "Matt");
+                AddValues(form, "A1");
+                _answer = "Yes";
+                Find<Button>(form, "bDeleteParamValue").PerformClick();
+                _answer = null;
+                AddValues(form, "A2");
+                Find<CheckBox>(form, "checkBoxIsDefaultValue").Checked = true;
+                // Gloss is edited, then Shade again.
+                unused.SelectedIndex = 0;
+                Find<Button>(form, "bAddOne").PerformClick();
+                AddValues(form, "G1");
+                Find<CheckBox>(form, "checkBoxIsDefaultValue").Checked = true;
+                used.SelectedItem = used.Items.Cast<MaterialProperty>().Single(p => p.ShortName == "Shade");
+                Assert.Contains("Matt", Find<DataGridView>(form, "dgvAvaliableCategories").Rows.Cast<DataGridViewRow>().Select(r => ((Category)r.DataBoundItem).ShortName));
+                Find<Button>(form, "bSubmit").PerformClick();
+            }
+
+            var shade = Db.Reload().MaterialDAO.GetItem("GlassB").MaterialParameters.Single(p => p.MaterialProperty.ShortName == "Shade");
+            Assert.Equal("A2", shade.Values.Single().ShortName);
+            Assert.Contains(shade.CategoryList, c => c.ShortName == "Matt");
+        }
+
         [Fact]
         public void WorkTypeFormClearsMaterialDependentDefaultsAfterConfirmation()
         {
