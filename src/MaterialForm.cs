@@ -63,8 +63,8 @@ namespace WorkParamConfigTool
 		/// </summary>
 		Dictionary<MaterialProperty, TextualMaterialParameterValue> _defaultValuesTable = new Dictionary<MaterialProperty, TextualMaterialParameterValue>();
 		/// <summary>
-		/// Parameters created for properties the material does not have yet. SaveNew needs an entry
-		/// for each property in use.
+		/// Parameters created for properties the material does not have yet, which Save adds to a
+		/// saved material. SaveNew needs an entry for each property in use.
 		/// </summary>
 		Dictionary<MaterialProperty, MaterialParameter> _paramsForNewMaterial = new Dictionary<MaterialProperty, MaterialParameter>();
 		
@@ -330,7 +330,9 @@ namespace WorkParamConfigTool
 			{
 				if (!m.IsMaterialPropertySet(mp))
 				{
-					MaterialParameter param = new MaterialParameter();
+					// The parameter made when the property was selected is taken, as its values and
+					// categories already point to it.
+					MaterialParameter param = _paramsForNewMaterial.ContainsKey(mp) ? _paramsForNewMaterial[mp] : new MaterialParameter();
 					param.MaterialProperty = mp;
 					param.Material = m;
 					param.Values = new List<TextualMaterialParameterValue>();

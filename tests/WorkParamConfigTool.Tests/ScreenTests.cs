@@ -482,6 +482,29 @@ namespace WorkParamConfigTool.Tests
         }
 
         [Fact]
+        public void MaterialFormAddsAPropertyToASavedMaterialAsTheParameterItsCategoriesPointTo()
+        {
+            Db.Dao.MaterialPropertyDAO.Save(new MaterialProperty { ShortName = "Shade" });
+            Db.Dao.MaterialDAO.Save(new Material { ShortName = "ZirconA" });
+            using (var form = Show(new MaterialForm(new ConfigurationData(), new LabControl(), null, Db.Dao.MaterialDAO.GetItem("ZirconA"), Db.Dao)))
+            {
+                Find<ListBox>(form, "lbUnusedProperties").SelectedIndex = 0;
+                Find<Button>(form, "bAddOne").PerformClick();
+                AddCategory(form, "Matt");
+                Find<Button>(form, "bNewParamValue").PerformClick();
+                Find<TextBox>(form, "tBParamValueShortName").Text = "A1";
+                var categories = Find<ComboBox>(form, "cbCategoriesForValue");
+                categories.SelectedItem = categories.Items.Cast<Category>().Single(c => c.ShortName == "Matt");
+                Find<Button>(form, "bAddParamValue").PerformClick();
+                Find<CheckBox>(form, "checkBoxIsDefaultValue").Checked = true;
+                Find<Button>(form, "bSubmit").PerformClick();
+            }
+
+            var parameter = Db.Reload().MaterialDAO.GetItem("ZirconA").MaterialParameters.Single();
+            Assert.Same(parameter, parameter.Values.Single().Category.Parameter);
+        }
+
+        [Fact]
         public void WorkTypeFormClearsMaterialDependentDefaultsAfterConfirmation()
         {
             AddParameters();
