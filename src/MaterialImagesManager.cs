@@ -104,9 +104,11 @@ namespace WorkParamConfigTool
                     {
                         DentalDB.Base.WorkParameters.Model.Materials.MaterialImage image = new DentalDB.Base.WorkParameters.Model.Materials.MaterialImage(filepath, true);
                         // If an equal image is already listed, it is replaced by the one just
-                        // chosen and moved to the end, so the list never holds it twice.
+                        // chosen and moved to the end, so the list never holds it twice. An image
+                        // deleted before is no longer deleted, as it is saved again.
                         if (_showedList.Contains(image))
                             _showedList.Remove(image);
+                        _deletedList.Remove(image);
                         _showedList.Add(image);
                     }
                 }

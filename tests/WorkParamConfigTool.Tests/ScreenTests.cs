@@ -180,6 +180,39 @@ namespace WorkParamConfigTool.Tests
         }
 
         [Fact]
+        public void MaterialImagesManagerKeepsAnImageDeletedAndAddedAgain()
+        {
+            var file = Path.Combine(Db.Dir, "zircon.png");
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "GenericMaterialImages", "Ceramic.png"), file);
+            Db.Dao.MaterialImageDAO.Save(new MaterialImage(file, true));
+            Db.Dao.MaterialDAO.Save(new Material { ShortName = "ZirconA", ImageName = "zircon.png" });
+            IList<Material> affected = null;
+            using (var dialog = new Timer { Interval = 100 })
+            using (var form = Show(new MaterialImagesManager(new BindingList<MaterialImage>(Db.Dao.MaterialImageDAO.GetItems()), Db.Dao, false)))
+            {
+                form.MaterialUpdated += (materials, images) => affected = materials;
+                Find<ListBox>(form, "listBox_materialImagesCustom").SelectedIndex = 0;
+                _answer = "Yes";
+                Find<Button>(form, "buttonDelete").PerformClick();
+                // The same file is picked again in the file dialog.
+                dialog.Tick += (s, e) =>
+                {
+                    var files = Application.OpenForms.Cast<Form>().SingleOrDefault(f => f.GetType().Name == "DialogForm");
+                    if (files == null) { return; }
+                    dialog.Stop();
+                    files.Controls.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+                    ((Button)files.AcceptButton).PerformClick();
+                };
+                dialog.Start();
+                Find<Button>(form, "buttonAdd").PerformClick();
+                Find<Button>(form, "buttonOk").PerformClick();
+            }
+
+            Assert.Empty(affected);
+            Assert.NotNull(Db.Reload().MaterialImageDAO.GetItem("zircon.png"));
+        }
+
+        [Fact]
         public void MaterialPropertiesFormSavesNewProperty()
         {
             using (var form = Show(new UI.MaterialAdministration.MaterialPropertiesForm(Db.Dao)))
