@@ -213,6 +213,21 @@ namespace WorkParamConfigTool.Tests
         }
 
         [Fact]
+        public void MaterialImagesManagerDrawsItsEmptyListWhenFocused()
+        {
+            using (var form = Show(new MaterialImagesManager(new BindingList<MaterialImage>(), Db.Dao, false)))
+            {
+                var list = Find<ListBox>(form, "listBox_materialImagesCustom");
+                using (var graphics = list.CreateGraphics())
+                {
+                    // What Windows raises when an empty owner-drawn list gets the focus.
+                    typeof(ListBox).GetMethod("OnDrawItem", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(list, new object[] { new DrawItemEventArgs(graphics, list.Font, list.ClientRectangle, -1, DrawItemState.Focus) });
+                }
+            }
+        }
+
+        [Fact]
         public void MaterialPropertiesFormSavesNewProperty()
         {
             using (var form = Show(new UI.MaterialAdministration.MaterialPropertiesForm(Db.Dao)))

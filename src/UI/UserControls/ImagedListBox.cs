@@ -41,7 +41,8 @@ namespace WorkParamConfigTool.UI.UserControls
 
         protected override void OnDrawItem(DrawItemEventArgs e)
         {
-            if (DesignTimeHelper.IsInDesignMode)
+            // An empty list that gets the focus is drawn with index -1.
+            if (DesignTimeHelper.IsInDesignMode || e.Index < 0)
                 return;
 
             IImagedComboBoxItem m = Items[e.Index] as IImagedComboBoxItem;
