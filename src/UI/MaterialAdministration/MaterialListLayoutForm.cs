@@ -40,18 +40,17 @@ namespace WorkParamConfigTool.UI.MaterialAdministration
                 allLayouts.Add(new MaterialListLayout());
             }
 
-            // NumericUpDown throws if Value lies outside the current Minimum..Maximum. The value
-            // is set while the designer range (1-10 columns, 25-300 row height) is still active,
-            // so a stored value outside that range fails here even if the layout's own limits
-            // allow it.
-            numericUpDownColumns.Value = allLayouts[0].Columns;
+            // NumericUpDown throws if Value lies outside the current Minimum..Maximum, so the
+            // layout's own limits replace the designer range (1-10 columns, 25-300 row height)
+            // before the value is set.
             numericUpDownColumns.Minimum = allLayouts[0].ColumnsMin;
             numericUpDownColumns.Maximum = allLayouts[0].ColumnsMax;
+            numericUpDownColumns.Value = allLayouts[0].Columns;
             lToolTipColumns.Text = "(min:" + allLayouts[0].ColumnsMin + ", max:" + allLayouts[0].ColumnsMax + ")";
 
-            numericUpDownRowHeight.Value = allLayouts[0].RowHeight;
             numericUpDownRowHeight.Minimum = allLayouts[0].RowHeightMin;
             numericUpDownRowHeight.Maximum = allLayouts[0].RowHeightMax;
+            numericUpDownRowHeight.Value = allLayouts[0].RowHeight;
             // The hint shows the layout's limits, not the designer's.
             lToolTipRowHeight.Text = "(min:" + allLayouts[0].RowHeightMin + ", max:" + allLayouts[0].RowHeightMax + ")";
 
