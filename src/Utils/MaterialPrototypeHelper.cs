@@ -19,17 +19,19 @@ namespace WorkParamConfigTool.Utils
             get
             {
                 // Double-checked lock: the outer test skips locking once built, the inner test
-                // stops two threads that both saw null from building the list twice.
+                // stops two threads that both saw null from building the list twice. The list is
+                // published only once filled, so the outer test never sees it half built.
                 if(_materialPrototypes == null)
                     lock (_lock)
                     {
                         if (_materialPrototypes == null)
                         {
-                            _materialPrototypes = new List<MaterialPrototype>();
+                            var materialPrototypes = new List<MaterialPrototype>();
                             foreach (var id in prototypeIds)
                             {
-                                _materialPrototypes.Add(new MaterialPrototype(id));
+                                materialPrototypes.Add(new MaterialPrototype(id));
                             }
+                            _materialPrototypes = materialPrototypes;
                         }
                     }
                 return _materialPrototypes;
