@@ -63,8 +63,8 @@ namespace WorkParamConfigTool
 		/// </summary>
 		Dictionary<MaterialProperty, TextualMaterialParameterValue> _defaultValuesTable = new Dictionary<MaterialProperty, TextualMaterialParameterValue>();
 		/// <summary>
-		/// Parameters created for properties the material does not have yet. SaveNew needs an entry
-		/// for each property in use.
+		/// Parameters created for properties the material does not have yet, which Save adds to a
+		/// saved material. SaveNew needs an entry for each property in use.
 		/// </summary>
 		Dictionary<MaterialProperty, MaterialParameter> _paramsForNewMaterial = new Dictionary<MaterialProperty, MaterialParameter>();
 		
@@ -330,7 +330,9 @@ namespace WorkParamConfigTool
 			{
 				if (!m.IsMaterialPropertySet(mp))
 				{
-					MaterialParameter param = new MaterialParameter();
+					// The parameter made when the property was selected is taken, as its values and
+					// categories already point to it.
+					MaterialParameter param = _paramsForNewMaterial.ContainsKey(mp) ? _paramsForNewMaterial[mp] : new MaterialParameter();
 					param.MaterialProperty = mp;
 					param.Material = m;
 					param.Values = new List<TextualMaterialParameterValue>();
@@ -715,8 +717,8 @@ namespace WorkParamConfigTool
 
 					if (_currentParam != null)
 					{
-						// For a new material the one shared category list is cleared and refilled.
-						// It is not stored per property in _categoryModificationTable.
+						// For a new material the one shared category list is cleared and refilled from
+						// the parameter. It is not stored per property in _categoryModificationTable.
 						_avaliableCategories.Clear();
 						foreach (Category c in _currentParam.CategoryList)
 						{
@@ -762,8 +764,9 @@ namespace WorkParamConfigTool
 				TextualMaterialParameterValue val = dgvParamerValues.SelectedRows[0].DataBoundItem as TextualMaterialParameterValue;
 
 				// The default value cannot be deleted directly. Another value must be made default
-				// first, so the default always stays among the values.
-				if (val.Equals(_defaultValuesTable[val.Parameter.MaterialProperty]))
+				// first, so the default always stays among the values. A new material's property has
+				// no entry until a default is chosen.
+				if (_defaultValuesTable.ContainsKey(val.Parameter.MaterialProperty) && val.Equals(_defaultValuesTable[val.Parameter.MaterialProperty]))
 				{
 					MessageBox.Show("This value is default value, please select another value as default value first.");
 					return;
@@ -969,6 +972,12 @@ namespace WorkParamConfigTool
 					cat.Values = new List<TextualMaterialParameterValue>();
 
 					_avaliableCategories.Add(cat);
+					// A new material's parameter keeps its categories, as the shared list is refilled
+					// from it on each switch and SaveNew stores the parameter.
+					if (!IsSavedMaterial)
+					{
+						_currentParam.CategoryList.Add(cat);
+					}
 
 					bNewCategory.Enabled = true;
 					bAddCategory.Enabled = false;
@@ -999,6 +1008,10 @@ namespace WorkParamConfigTool
 				Category val = dgvAvaliableCategories.SelectedRows[0].DataBoundItem as Category;
 
 				_avaliableCategories.Remove(val);
+				if (!IsSavedMaterial)
+				{
+					_currentParam.CategoryList.Remove(val);
+				}
 				// The category's values are taken out of the grid list so that no value is left
 				// pointing to a removed category.
 				foreach (TextualMaterialParameterValue v in val.Values)

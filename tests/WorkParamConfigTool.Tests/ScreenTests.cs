@@ -180,6 +180,54 @@ namespace WorkParamConfigTool.Tests
         }
 
         [Fact]
+        public void MaterialImagesManagerKeepsAnImageDeletedAndAddedAgain()
+        {
+            var file = Path.Combine(Db.Dir, "zircon.png");
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "GenericMaterialImages", "Ceramic.png"), file);
+            Db.Dao.MaterialImageDAO.Save(new MaterialImage(file, true));
+            Db.Dao.MaterialDAO.Save(new Material { ShortName = "ZirconA", ImageName = "zircon.png" });
+            IList<Material> affected = null;
+            using (var dialog = new Timer { Interval = 100 })
+            using (var form = Show(new MaterialImagesManager(new BindingList<MaterialImage>(Db.Dao.MaterialImageDAO.GetItems()), Db.Dao, false)))
+            {
+                form.MaterialUpdated += (materials, images) => affected = materials;
+                Find<ListBox>(form, "listBox_materialImagesCustom").SelectedIndex = 0;
+                _answer = "Yes";
+                Find<Button>(form, "buttonDelete").PerformClick();
+                // The same file is picked again in the file dialog.
+                dialog.Tick += (s, e) =>
+                {
+                    var files = Application.OpenForms.Cast<Form>().SingleOrDefault(f => f.GetType().Name == "DialogForm");
+                    if (files == null) { return; }
+                    dialog.Stop();
+                    files.Controls.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+                    ((Button)files.AcceptButton).PerformClick();
+                };
+                dialog.Start();
+                Find<Button>(form, "buttonAdd").PerformClick();
+                Find<Button>(form, "buttonOk").PerformClick();
+            }
+
+            Assert.Empty(affected);
+            Assert.NotNull(Db.Reload().MaterialImageDAO.GetItem("zircon.png"));
+        }
+
+        [Fact]
+        public void MaterialImagesManagerDrawsItsEmptyListWhenFocused()
+        {
+            using (var form = Show(new MaterialImagesManager(new BindingList<MaterialImage>(), Db.Dao, false)))
+            {
+                var list = Find<ListBox>(form, "listBox_materialImagesCustom");
+                using (var graphics = list.CreateGraphics())
+                {
+                    // What Windows raises when an empty owner-drawn list gets the focus.
+                    typeof(ListBox).GetMethod("OnDrawItem", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(list, new object[] { new DrawItemEventArgs(graphics, list.Font, list.ClientRectangle, -1, DrawItemState.Focus) });
+                }
+            }
+        }
+
+        [Fact]
         public void MaterialPropertiesFormSavesNewProperty()
         {
             using (var form = Show(new UI.MaterialAdministration.MaterialPropertiesForm(Db.Dao)))
@@ -484,6 +532,70 @@ namespace WorkParamConfigTool.Tests
             var parameter = Db.Reload().MaterialDAO.GetItem("GlassB").MaterialParameters.Single();
             Assert.Equal(new[] { "B1", "B2" }, parameter.Values.Select(v => v.ShortName));
             Assert.Equal("B1", parameter.DefaultValue.ShortName);
+        }
+
+        private static void AddCategory(MaterialForm form, string name)
+        {
+            Find<Button>(form, "bNewCategory").PerformClick();
+            Find<TextBox>(form, "tBCategoryShortName").Text = name;
+            Find<Button>(form, "bAddCategory").PerformClick();
+        }
+
+        [Fact]
+        public void MaterialFormKeepsANewMaterialsCategoryAndDeletesAValueNotDefault()
+        {
+            Db.Dao.MaterialPropertyDAO.Save(new MaterialProperty { ShortName = "Gloss" });
+            Db.Dao.MaterialPropertyDAO.Save(new MaterialProperty { ShortName = "Shade" });
+            using (var form = Show(new MaterialForm(new ConfigurationData(), new LabControl(), null, null, Db.Dao)))
+            {
+                Find<TextBox>(form, "txtShortName").Text = "GlassB";
+                var unused = Find<ListBox>(form, "lbUnusedProperties");
+                var used = Find<ListBox>(form, "lbUsedProperties");
+                unused.SelectedItem = unused.Items.Cast<MaterialProperty>().Single(p => p.ShortName == "Shade");
+                Find<Button>(form, "bAddOne").PerformClick();
+                AddCategory(form, "Matt");
+                AddValues(form, "A1");
+                _answer = "Yes";
+                Find<Button>(form, "bDeleteParamValue").PerformClick();
+                _answer = null;
+                AddValues(form, "A2");
+                Find<CheckBox>(form, "checkBoxIsDefaultValue").Checked = true;
+                // Gloss is edited, then Shade again.
+                unused.SelectedIndex = 0;
+                Find<Button>(form, "bAddOne").PerformClick();
+                AddValues(form, "G1");
+                Find<CheckBox>(form, "checkBoxIsDefaultValue").Checked = true;
+                used.SelectedItem = used.Items.Cast<MaterialProperty>().Single(p => p.ShortName == "Shade");
+                Assert.Contains("Matt", Find<DataGridView>(form, "dgvAvaliableCategories").Rows.Cast<DataGridViewRow>().Select(r => ((Category)r.DataBoundItem).ShortName));
+                Find<Button>(form, "bSubmit").PerformClick();
+            }
+
+            var shade = Db.Reload().MaterialDAO.GetItem("GlassB").MaterialParameters.Single(p => p.MaterialProperty.ShortName == "Shade");
+            Assert.Equal("A2", shade.Values.Single().ShortName);
+            Assert.Contains(shade.CategoryList, c => c.ShortName == "Matt");
+        }
+
+        [Fact]
+        public void MaterialFormAddsAPropertyToASavedMaterialAsTheParameterItsCategoriesPointTo()
+        {
+            Db.Dao.MaterialPropertyDAO.Save(new MaterialProperty { ShortName = "Shade" });
+            Db.Dao.MaterialDAO.Save(new Material { ShortName = "ZirconA" });
+            using (var form = Show(new MaterialForm(new ConfigurationData(), new LabControl(), null, Db.Dao.MaterialDAO.GetItem("ZirconA"), Db.Dao)))
+            {
+                Find<ListBox>(form, "lbUnusedProperties").SelectedIndex = 0;
+                Find<Button>(form, "bAddOne").PerformClick();
+                AddCategory(form, "Matt");
+                Find<Button>(form, "bNewParamValue").PerformClick();
+                Find<TextBox>(form, "tBParamValueShortName").Text = "A1";
+                var categories = Find<ComboBox>(form, "cbCategoriesForValue");
+                categories.SelectedItem = categories.Items.Cast<Category>().Single(c => c.ShortName == "Matt");
+                Find<Button>(form, "bAddParamValue").PerformClick();
+                Find<CheckBox>(form, "checkBoxIsDefaultValue").Checked = true;
+                Find<Button>(form, "bSubmit").PerformClick();
+            }
+
+            var parameter = Db.Reload().MaterialDAO.GetItem("ZirconA").MaterialParameters.Single();
+            Assert.Same(parameter, parameter.Values.Single().Category.Parameter);
         }
 
         [Fact]
