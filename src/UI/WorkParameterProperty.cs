@@ -152,7 +152,7 @@ namespace WorkParamConfigTool.UI
         private void workParameterModifierControl_SubmitClicked()
         {
             // The flag is cleared before Close so FormClosing does not ask for confirmation. If
-            // SaveNew fails, the dialog stays open and a later window close closes it without a
+            // saving fails, the dialog stays open and a later window close closes it without a
             // prompt.
             _unsavedChanges = false;
 
@@ -164,7 +164,7 @@ namespace WorkParamConfigTool.UI
             }
             else
             {
-                UpdateData();
+                if (!UpdateData()) return;
             }
 
             // Listeners receive the saved parameter before the form closes. In create mode this is
@@ -183,7 +183,7 @@ namespace WorkParamConfigTool.UI
         /// <summary>
         /// Update data of the provided database with the data from the tool window.
         /// </summary>
-        private void UpdateData()
+        private bool UpdateData()
         {
             // generic
             _WorkParameter.HiddenFromUser = workParameterModifierControl.HiddenFromUser;
@@ -221,6 +221,13 @@ namespace WorkParamConfigTool.UI
                     {
                         var tp = _WorkParameter as TextualParameter;
 
+                        // As in SaveNew, at least one text value is required, since the default can
+                        // fall back to the first entry.
+                        if (workParameterModifierControl.ParameterValues.Count == 0)
+                        {
+                            MessageBox.Show("at least one value must be specified", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            return false;
+                        }
                         tp.ParameterList = workParameterModifierControl.ParameterValues;
                         tp.UseLastSelectedValueAsDefaultInProject = workParameterModifierControl.UseLastSelectedValueAsDefaultInProject;
                         // Each text value refers back to its owning parameter. Only values without
@@ -247,8 +254,8 @@ namespace WorkParamConfigTool.UI
                     break;
             }
             // The in-memory object has already been changed when saving starts. A rejected save
-            // leaves those changes on the object even though the form closes.
-            Save(_WorkParameter);
+            // leaves those changes on the object, and the form stays open.
+            return Save(_WorkParameter);
         }
 
         private bool SaveNew()

@@ -487,5 +487,45 @@ namespace WorkParamConfigTool.Tests
             var shade = (TextualParameter)Db.Reload().WorkParameterDAO.GetItem("Shade");
             Assert.Equal("A2", shade.DefaultValue.ShortName);
         }
+
+        [Fact]
+        public void WorkParameterFormStaysOpenWhenAnEditIsNotSaved()
+        {
+            AddParameters();
+            var finish = new TextualParameter { ShortName = "Finish" };
+            foreach (var value in new[] { "Matt", "Shiny" })
+            {
+                finish.ParameterList.Add(new ParamTextValue { ShortName = value, Parameter = finish });
+            }
+            Db.Dao.WorkParameterDAO.Save(finish);
+            AParameter updated = null;
+            // A copy of the stored parameter, which the store refuses as a second one of its name.
+            using (var form = Show(new UI.WorkParameterProperty(Db.Reload().WorkParameterDAO.GetItem("Thickness"), Db.Dao)))
+            {
+                form.WorkParameterUpdated += p => updated = p;
+                Find<Button>(form, "bSubmit").PerformClick();
+                Assert.True(form.Visible);
+            }
+            using (var form = Show(new UI.WorkParameterProperty(finish, Db.Dao)))
+            {
+                form.WorkParameterUpdated += p => updated = p;
+                var values = Find<DataGridView>(form, "dgvAvalValues");
+                _answer = "Yes";
+                while (values.Rows.Count > 0)
+                {
+                    values.CurrentCell = values.Rows[0].Cells[0];
+                    Application.DoEvents();
+                    Find<Button>(form, "bDeleteValue").PerformClick();
+                }
+                _answer = null;
+                Find<Button>(form, "bSubmit").PerformClick();
+                Assert.True(form.Visible);
+            }
+
+            Assert.Null(updated);
+            Assert.Equal(new[] { "A work parameter with the short name \"Thickness\" already exists. Please choose another short name.",
+                "at least one value must be specified" }, _messageBoxes);
+            _messageBoxes.Clear();
+        }
     }
 }

@@ -879,6 +879,12 @@ namespace WorkParamConfigTool.UI.UserControls
             if ((e.StateChanged & DataGridViewElementStates.Selected) != 0)
             {
                 ParamTextValue param = e.Row.DataBoundItem as ParamTextValue;
+                // Mono selects the next row while a deleted value's row is still in the grid, when
+                // the list holds no value at that index any more; the right row follows.
+                if (param == null)
+                {
+                    return;
+                }
                 // change UI component.
                 bNewValue.Enabled = true;
                 tbValueShortName.Text = param.ShortName;
