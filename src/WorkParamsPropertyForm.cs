@@ -853,7 +853,7 @@ namespace WorkParamConfigTool
 
         private void bSaveWorkType_Click(object sender, EventArgs e)
         {
-            // An empty short name skips saving entirely, yet the form still closes below.
+            // An empty short name is refused, and the form stays open with the user's edits.
             if (tBWorkSN.Text != "")
             {
                 try
@@ -976,6 +976,11 @@ namespace WorkParamConfigTool
                     DentalConfig.ErrorReporting.HandleException(ex);
                     return;
                 }
+            }
+            else
+            {
+                MessageBox.Show("Work type short name cannot be empty");
+                return;
             }
             CloseWorkParams();
 

@@ -61,6 +61,21 @@ namespace WorkParamConfigTool.Tests
         }
 
         [Fact]
+        public void WorkTypeFormStaysOpenWithoutAShortName()
+        {
+            AddParameters();
+            using (var parent = new WorkParamsForm())
+            using (var form = Show(new WorkParamsPropertyForm(new ConfigurationData(), new LabControl(), parent, true, Db.Dao)))
+            {
+                Find<Button>(form, "bSaveWorkType").PerformClick();
+                Assert.True(form.Visible);
+            }
+
+            Assert.Equal("Work type short name cannot be empty", _messageBoxes.Single());
+            _messageBoxes.Clear();
+        }
+
+        [Fact]
         public void WorkParameterFormCreatesTextualParameterWithValuesAndDefault()
         {
             AParameter updated = null;
