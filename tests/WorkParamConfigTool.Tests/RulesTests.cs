@@ -176,7 +176,7 @@ namespace WorkParamConfigTool.Tests
             tone.RemoveDependentValue(dark, a1);
             Assert.Same(a2, tone.DependentValues.Single().BaseValue);
 
-            tone.RemoveDependentValueGroup(null);
+            tone.RemoveDependentValueGroup((ParamTextValue)null);
             tone.RemoveDependentValueGroup(a2);
             Assert.Empty(tone.DependentValues);
         }

@@ -542,5 +542,69 @@ namespace WorkParamConfigTool.Tests
                 "at least one value must be specified" }, _messageBoxes);
             _messageBoxes.Clear();
         }
+
+        private static void ClickMenu(Control editor, string item)
+        {
+            ((ToolStripMenuItem)editor.GetType().GetField(item, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(editor)).PerformClick();
+        }
+
+        [Fact]
+        public void WorkParameterFormKeepsDependentTreeEditsWhenTheTreeIsRebuilt()
+        {
+            AddParameters();
+            var shade = (TextualParameter)Db.Dao.WorkParameterDAO.GetItem("Shade");
+            var tone = new DependentTextualParameter { ShortName = "Tone" };
+            var light = new DependentParamTextValue { ShortName = "Light" };
+            tone.AddDependentValue(light, shade.ParameterList[0]);
+            tone.AddDependentValue(new DependentParamTextValue { ShortName = "Dark" }, shade.ParameterList[0]);
+            var depth = new DependentTextualParameter { ShortName = "Depth", ParentDependent = tone };
+            depth.AddDependentValue(new DependentParamTextValue { ShortName = "Deep" }, light);
+            light.ValueGroup.AddDependentParameter(depth);
+            var gloss = new DependentTextualParameter { ShortName = "Gloss" };
+            gloss.AddDependentValue(new DependentParamTextValue { ShortName = "Matt" }, shade.ParameterList[0]);
+            shade.DependentParameterList = new[] { tone, gloss };
+            Db.Dao.WorkParameterDAO.Save(shade);
+            var answers = new Queue<string>(new[] { "Light", "Pale", "Pale", "Preparation" });
+            using (var form = Show(new UI.WorkParameterProperty(shade, Db.Dao)))
+            using (var answer = new Timer { Interval = 100 })
+            {
+                // Answers the short-name prompts that the menus open.
+                answer.Tick += (s, e) =>
+                {
+                    var box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Text.StartsWith("Create dependent parameter"));
+                    if (box == null) return;
+                    box.Controls.OfType<TextBox>().Single().Text = answers.Dequeue();
+                    box.AcceptButton.PerformClick();
+                };
+                answer.Start();
+                var editor = Find<UserControl>(form, "workParameterModifierControl");
+                var a1 = Find<TreeView>(editor, "tvParamValuesView").Nodes[0].Nodes[0];
+                a1.TreeView.SelectedNode = a1.Nodes[0];
+                for (var i = 0; i < 3; i++)
+                {
+                    ClickMenu(editor, "cmsValueDependentParamAdministration_addValue");
+                }
+                Assert.Equal(2, _messageBoxes.Count(m => m == "dependent parameter value with such short name already exists."));
+                _messageBoxes.Clear();
+                _answer = "Yes";
+                a1.TreeView.SelectedNode = a1.Nodes[0].Nodes[0].Nodes[0];
+                ClickMenu(editor, "cmsValueDependentParamAdministration_remove");
+                Find<ListBox>(editor, "lbDependentParams").SelectedItem = gloss;
+                ClickMenu(editor, "cmsDependentParams_remove");
+                ClickMenu(editor, "cmsDependentParams_add");
+                a1.TreeView.SelectedNode = a1.Nodes[0];
+                ClickMenu(editor, "cmsValueDependentParamAdministration_showhide");
+                Assert.Equal("Tone", a1.Nodes.Cast<TreeNode>().Single().Text);
+                Assert.Empty(a1.Nodes[0].Nodes[0].Nodes);
+                Find<Button>(editor, "bSubmit").PerformClick();
+            }
+
+            var stored = ((TextualParameter)Db.Reload().WorkParameterDAO.GetItem("Shade")).DependentParameterList;
+            Assert.Equal(new[] { "Tone", "Preparation" }, stored.Select(p => p.ShortName));
+            Assert.True(stored[0].HiddenFromUser);
+            var group = stored[0].DependentValues.Single();
+            Assert.Equal(new[] { "Light", "Dark", "Pale" }, group.ValueList.Select(v => v.ShortName));
+            Assert.Empty(group.DependentTextualParameterList);
+        }
     }
 }

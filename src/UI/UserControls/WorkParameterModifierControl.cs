@@ -459,9 +459,10 @@ namespace WorkParamConfigTool.UI.UserControls
 
             set
             {
-                // The full list, including dynamically generated parameters, is kept for building
-                // the tree. The list box sees only the filtered copy.
-                _dependentParameterList = value;
+                // A copy of the full list, including dynamically generated parameters, is kept for
+                // building the tree; the list menu changes it, not the parameter. The list box sees
+                // only the filtered copy.
+                _dependentParameterList = value == null ? null : new List<DependentTextualParameter>(value);
 
                 if (value != null)
                 {
@@ -518,7 +519,7 @@ namespace WorkParamConfigTool.UI.UserControls
                         Dictionary<DependentParamTextValue, TreeNode> currValueNodes = new Dictionary<DependentParamTextValue, TreeNode>();
                         foreach (DependentParamTextValue depvalue in depValueGroup.ValueList)
                         {
-                            TreeNode tvNodeDepValue = new TreeNode { Text = depvalue.Description, Tag = depvalue, ForeColor = DEP_PARAM_VALUE_COLOR };
+                            TreeNode tvNodeDepValue = new TreeNode { Name = depvalue.ShortName, Text = depvalue.Description, Tag = depvalue, ForeColor = DEP_PARAM_VALUE_COLOR };
                             tvNodeDepParam.Nodes.Add(tvNodeDepValue);
                             currValueNodes.Add(depvalue, tvNodeDepValue);
                         }
@@ -554,7 +555,7 @@ namespace WorkParamConfigTool.UI.UserControls
                     Dictionary<DependentParamTextValue, TreeNode> currValueNodes = new Dictionary<DependentParamTextValue, TreeNode>();
                     foreach (DependentParamTextValue depvalue in depValueGroup.ValueList)
                     {
-                        TreeNode tvNodeDepValue = new TreeNode { Text = depvalue.Description, Tag = depvalue, ForeColor = DEP_PARAM_VALUE_COLOR };
+                        TreeNode tvNodeDepValue = new TreeNode { Name = depvalue.ShortName, Text = depvalue.Description, Tag = depvalue, ForeColor = DEP_PARAM_VALUE_COLOR };
                         tvNodeDepParam.Nodes.Add(tvNodeDepValue);
                         currValueNodes.Add(depvalue, tvNodeDepValue);
                     }
@@ -1135,7 +1136,7 @@ namespace WorkParamConfigTool.UI.UserControls
             }
 
             DependentTextualParameter tvParentDepParam = depParameterNode.Tag as DependentTextualParameter;
-            TreeNode tvNode = new TreeNode { Text = shortName, ForeColor = DEP_PARAM_VALUE_COLOR };
+            TreeNode tvNode = new TreeNode { Name = shortName, Text = shortName, ForeColor = DEP_PARAM_VALUE_COLOR };
             depParameterNode.Nodes.Add(tvNode);
             if (!depParameterNode.IsExpanded)
             {
@@ -1185,10 +1186,12 @@ namespace WorkParamConfigTool.UI.UserControls
             TreeNode tvSelectedParam = tvParamValuesView.SelectedNode;
 
             DependentTextualParameter unregisteredParam = tvSelectedParam.Tag as DependentTextualParameter;
-            // This takes the parent as a base ParamTextValue, so the group removal targets
-            // top-level placement.
+            // The parent is a base ParamTextValue at the top level and a value of the parent
+            // dependent parameter when nested; the cast that does not fit gives null, which
+            // removes nothing.
             ParamTextValue unregisteredParamParentValue = tvSelectedParam.Parent.Tag as ParamTextValue;
             unregisteredParam.RemoveDependentValueGroup(unregisteredParamParentValue);
+            unregisteredParam.RemoveDependentValueGroup(tvSelectedParam.Parent.Tag as DependentParamTextValue);
 
             tvSelectedParam.Remove();
         }
@@ -1233,6 +1236,7 @@ namespace WorkParamConfigTool.UI.UserControls
             // The new parameter starts with no value groups. It appears in the tree only once
             // dropped on a base value.
             _currDependentParameterList.Add(newDependentParam);
+            _dependentParameterList.Add(newDependentParam);
         }
 
         private void cmsDependentParams_remove_Click(object sender, EventArgs e)
@@ -1245,8 +1249,9 @@ namespace WorkParamConfigTool.UI.UserControls
                 return;
             }
 
-            // This removes the parameter only from the top-level list. Tree nodes and groups built
-            // from the full list are not touched here.
+            // This removes the parameter from the top-level list and the full list, so the tree
+            // leaves it out when next built. Its tree nodes are not touched here.
+            _dependentParameterList.Remove(lbDependentParams.SelectedItem as DependentTextualParameter);
             _currDependentParameterList.Remove(lbDependentParams.SelectedItem as DependentTextualParameter);
         }
 

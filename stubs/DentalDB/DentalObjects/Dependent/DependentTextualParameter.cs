@@ -98,6 +98,23 @@ namespace DentalDB.DentalObjects.Model.Treatment.Parameters.Dependent
             }
         }
 
+        /// <summary>
+        /// Removes the group of the parent dependent parameter's value, and the parameter from
+        /// under that value once it has no group left. A null base value removes nothing.
+        /// </summary>
+        public void RemoveDependentValueGroup(DependentParamTextValue baseValue)
+        {
+            var group = FindGroup(baseValue);
+            if (group != null)
+            {
+                _dependentValues.Remove(group);
+            }
+            if (baseValue != null && _dependentValues.Count == 0 && baseValue.ValueGroup.DependentTextualParameterList != null)
+            {
+                baseValue.ValueGroup.DependentTextualParameterList.Remove(this);
+            }
+        }
+
         private DependentTextualParameterValueGroup FindGroup(ParamTextValue baseValue)
         {
             return baseValue == null ? null : _dependentValues.FirstOrDefault(g => ParamTextValue.SameValue(g.BaseValue, baseValue));
