@@ -1211,7 +1211,8 @@ namespace WorkParamConfigTool.UI.UserControls
         private void cmsDependentParams_add_Click(object sender, EventArgs e)
         {
             string paramShortName = Microsoft.VisualBasic.Interaction.InputBox("Please specify dependent parameter short name", "Create dependent parameter", "", 500, 500);
-            if (paramShortName == null)
+            // A cancelled input box gives an empty string, as an empty answer does.
+            if (paramShortName == "")
             {
                 return;
             }
