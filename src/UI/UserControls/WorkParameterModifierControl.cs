@@ -459,9 +459,10 @@ namespace WorkParamConfigTool.UI.UserControls
 
             set
             {
-                // The full list, including dynamically generated parameters, is kept for building
-                // the tree. The list box sees only the filtered copy.
-                _dependentParameterList = value;
+                // A copy of the full list, including dynamically generated parameters, is kept for
+                // building the tree; the list menu changes it, not the parameter. The list box sees
+                // only the filtered copy.
+                _dependentParameterList = value == null ? null : new List<DependentTextualParameter>(value);
 
                 if (value != null)
                 {
@@ -518,7 +519,7 @@ namespace WorkParamConfigTool.UI.UserControls
                         Dictionary<DependentParamTextValue, TreeNode> currValueNodes = new Dictionary<DependentParamTextValue, TreeNode>();
                         foreach (DependentParamTextValue depvalue in depValueGroup.ValueList)
                         {
-                            TreeNode tvNodeDepValue = new TreeNode { Text = depvalue.Description, Tag = depvalue, ForeColor = DEP_PARAM_VALUE_COLOR };
+                            TreeNode tvNodeDepValue = new TreeNode { Name = depvalue.ShortName, Text = depvalue.Description, Tag = depvalue, ForeColor = DEP_PARAM_VALUE_COLOR };
                             tvNodeDepParam.Nodes.Add(tvNodeDepValue);
                             currValueNodes.Add(depvalue, tvNodeDepValue);
                         }
@@ -554,7 +555,7 @@ namespace WorkParamConfigTool.UI.UserControls
                     Dictionary<DependentParamTextValue, TreeNode> currValueNodes = new Dictionary<DependentParamTextValue, TreeNode>();
                     foreach (DependentParamTextValue depvalue in depValueGroup.ValueList)
                     {
-                        TreeNode tvNodeDepValue = new TreeNode { Text = depvalue.Description, Tag = depvalue, ForeColor = DEP_PARAM_VALUE_COLOR };
+                        TreeNode tvNodeDepValue = new TreeNode { Name = depvalue.ShortName, Text = depvalue.Description, Tag = depvalue, ForeColor = DEP_PARAM_VALUE_COLOR };
                         tvNodeDepParam.Nodes.Add(tvNodeDepValue);
                         currValueNodes.Add(depvalue, tvNodeDepValue);
                     }
@@ -879,6 +880,12 @@ namespace WorkParamConfigTool.UI.UserControls
             if ((e.StateChanged & DataGridViewElementStates.Selected) != 0)
             {
                 ParamTextValue param = e.Row.DataBoundItem as ParamTextValue;
+                // Mono selects the next row while a deleted value's row is still in the grid, when
+                // the list holds no value at that index any more; the right row follows.
+                if (param == null)
+                {
+                    return;
+                }
                 // change UI component.
                 bNewValue.Enabled = true;
                 tbValueShortName.Text = param.ShortName;
@@ -1129,7 +1136,7 @@ namespace WorkParamConfigTool.UI.UserControls
             }
 
             DependentTextualParameter tvParentDepParam = depParameterNode.Tag as DependentTextualParameter;
-            TreeNode tvNode = new TreeNode { Text = shortName, ForeColor = DEP_PARAM_VALUE_COLOR };
+            TreeNode tvNode = new TreeNode { Name = shortName, Text = shortName, ForeColor = DEP_PARAM_VALUE_COLOR };
             depParameterNode.Nodes.Add(tvNode);
             if (!depParameterNode.IsExpanded)
             {
@@ -1179,10 +1186,12 @@ namespace WorkParamConfigTool.UI.UserControls
             TreeNode tvSelectedParam = tvParamValuesView.SelectedNode;
 
             DependentTextualParameter unregisteredParam = tvSelectedParam.Tag as DependentTextualParameter;
-            // This takes the parent as a base ParamTextValue, so the group removal targets
-            // top-level placement.
+            // The parent is a base ParamTextValue at the top level and a value of the parent
+            // dependent parameter when nested; the cast that does not fit gives null, which
+            // removes nothing.
             ParamTextValue unregisteredParamParentValue = tvSelectedParam.Parent.Tag as ParamTextValue;
             unregisteredParam.RemoveDependentValueGroup(unregisteredParamParentValue);
+            unregisteredParam.RemoveDependentValueGroup(tvSelectedParam.Parent.Tag as DependentParamTextValue);
 
             tvSelectedParam.Remove();
         }
@@ -1202,7 +1211,8 @@ namespace WorkParamConfigTool.UI.UserControls
         private void cmsDependentParams_add_Click(object sender, EventArgs e)
         {
             string paramShortName = Microsoft.VisualBasic.Interaction.InputBox("Please specify dependent parameter short name", "Create dependent parameter", "", 500, 500);
-            if (paramShortName == null)
+            // A cancelled input box gives an empty string, as an empty answer does.
+            if (paramShortName == "")
             {
                 return;
             }
@@ -1227,6 +1237,7 @@ namespace WorkParamConfigTool.UI.UserControls
             // The new parameter starts with no value groups. It appears in the tree only once
             // dropped on a base value.
             _currDependentParameterList.Add(newDependentParam);
+            _dependentParameterList.Add(newDependentParam);
         }
 
         private void cmsDependentParams_remove_Click(object sender, EventArgs e)
@@ -1239,8 +1250,9 @@ namespace WorkParamConfigTool.UI.UserControls
                 return;
             }
 
-            // This removes the parameter only from the top-level list. Tree nodes and groups built
-            // from the full list are not touched here.
+            // This removes the parameter from the top-level list and the full list, so the tree
+            // leaves it out when next built. Its tree nodes are not touched here.
+            _dependentParameterList.Remove(lbDependentParams.SelectedItem as DependentTextualParameter);
             _currDependentParameterList.Remove(lbDependentParams.SelectedItem as DependentTextualParameter);
         }
 
