@@ -53,6 +53,12 @@ namespace WorkParamConfigTool
                 {
                     // Takes the work params as bytearry
                     myArray = WorkParamsHelper.GetWorkParamsFromWorkParams(parameters);
+                    // A file that could not be read was reported there and leaves nothing to hash.
+                    if (myArray == null)
+                    {
+                        Environment.ExitCode = 1;
+                        return;
+                    }
                     var directory = Path.GetDirectoryName(parameters);
                     string @out = null;
                     // Calculate SHA1 hash from bytearray
