@@ -209,7 +209,10 @@ namespace WorkParamConfigTool.Tests
                 Find<ListBox>(form, "listBox_materialImagesCustom").SelectedIndex = 0;
                 _answer = "Yes";
                 Find<Button>(form, "buttonDelete").PerformClick();
-                // The same file is picked again in the file dialog.
+                // The same file is picked again in the file dialog. Mono opens it in the folder it
+                // last showed and fails when that folder is gone, so the test's own folder is set.
+                typeof(Form).Assembly.GetType("System.Windows.Forms.MWFConfig").GetMethod("SetValue")
+                    .Invoke(null, new object[] { "FileDialog", "LastFolder", AppDomain.CurrentDomain.BaseDirectory });
                 dialog.Tick += (s, e) =>
                 {
                     var files = Application.OpenForms.Cast<Form>().SingleOrDefault(f => f.GetType().Name == "DialogForm");
