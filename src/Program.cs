@@ -47,37 +47,35 @@ namespace WorkParamConfigTool
             // through WorkParamsInfoHelper and no window is shown.
             else if (Environment.CommandLine.ToLowerInvariant().Contains("/generateWorkParamsInfo".ToLowerInvariant()))
             {
-                var parameters = ApplicationSettings.WorkParamsDB;
-                byte[] myArray = null;
+                var workParamsDB = ApplicationSettings.WorkParamsDB;
+                byte[] workParams = null;
                 try
                 {
                     // Takes the work params as bytearry
-                    myArray = WorkParamsHelper.GetWorkParamsFromWorkParams(parameters);
+                    workParams = WorkParamsHelper.GetWorkParamsFromWorkParams(workParamsDB);
                     // A file that could not be read was reported there and leaves nothing to hash.
-                    if (myArray == null)
+                    if (workParams == null)
                     {
                         Environment.ExitCode = 1;
                         return;
                     }
-                    var directory = Path.GetDirectoryName(parameters);
-                    string @out = null;
+                    var directory = Path.GetDirectoryName(workParamsDB);
                     // Calculate SHA1 hash from bytearray
-                    var mySHA1 = System.Security.Cryptography.SHA1.Create();
-                    var hash = mySHA1.ComputeHash(myArray);
-                    var hash2 = System.Security.Cryptography.SHA256.Create().ComputeHash(myArray);
+                    var hashSha1 = System.Security.Cryptography.SHA1.Create().ComputeHash(workParams);
+                    var hashSha256 = System.Security.Cryptography.SHA256.Create().ComputeHash(workParams);
                     // The info file sits beside the database and keeps its full name, so
                     // "params.db" gets "params.db.info".
-                    @out = Path.Combine(directory, Path.GetFileName(parameters) + @".info");
+                    var infoFile = Path.Combine(directory, Path.GetFileName(workParamsDB) + @".info");
                     var content = new StringBuilder();
-                    content.AppendFormat(@"sha1 base64: {0}" + "\r\n", Convert.ToBase64String(hash));
+                    content.AppendFormat(@"sha1 base64: {0}" + "\r\n", Convert.ToBase64String(hashSha1));
                     // BitConverter yields "AB-CD-..."; stripping dashes and lowering gives the
                     // usual 40-character hex digest for SHA-1 and 64 characters for SHA-256.
-                    content.AppendFormat(@"sha1 hex: {0}" + "\r\n", BitConverter.ToString(hash).Replace("-", "").ToLowerInvariant());
+                    content.AppendFormat(@"sha1 hex: {0}" + "\r\n", BitConverter.ToString(hashSha1).Replace("-", "").ToLowerInvariant());
 
-                    content.AppendFormat(@"sha256 base64: {0}" + "\r\n", Convert.ToBase64String(hash2));
-                    content.AppendFormat(@"sha256 hex: {0}" + "\r\n", BitConverter.ToString(hash2).Replace("-", "").ToLowerInvariant());
+                    content.AppendFormat(@"sha256 base64: {0}" + "\r\n", Convert.ToBase64String(hashSha256));
+                    content.AppendFormat(@"sha256 hex: {0}" + "\r\n", BitConverter.ToString(hashSha256).Replace("-", "").ToLowerInvariant());
                     
-                    File.WriteAllText(@out,
+                    File.WriteAllText(infoFile,
                         content.ToString());
                 }
                 catch (Exception exception)
@@ -97,21 +95,21 @@ namespace WorkParamConfigTool
                 }
                 catch (Exception exception)
                 {
-                    var b = new StringBuilder();
-                    b.AppendLine("I cannot load and/or create database for some reason.");
-                    b.AppendLine("In order to work properly file to store changes you do is needed.");
-                    b.AppendLine(
+                    var message = new StringBuilder();
+                    message.AppendLine("I cannot load and/or create database for some reason.");
+                    message.AppendLine("In order to work properly file to store changes you do is needed.");
+                    message.AppendLine(
                         "No file could be found or created, if you continue all changes will be lost after you close application.");
-                    b.AppendLine("Would you like to continue? (Not recommended)");
-                    b.AppendLine();
-                    b.AppendLine();
-                    b.AppendLine("ERROR: ");
-                    b.AppendLine("-------");
-                    b.AppendLine(exception.GetExceptionMessageIncludingInnerExceptions());
+                    message.AppendLine("Would you like to continue? (Not recommended)");
+                    message.AppendLine();
+                    message.AppendLine();
+                    message.AppendLine("ERROR: ");
+                    message.AppendLine("-------");
+                    message.AppendLine(exception.GetExceptionMessageIncludingInnerExceptions());
                     // Button2 makes "No" the default, so pressing Enter quits rather than running
                     // without a backing file. On "Yes", WorkParamsInfo.Default keeps whatever
                     // value it had before the failed load.
-                    if (MessageBox.Show(b.ToString(), @"Warning", MessageBoxButtons.YesNo, MessageBoxIcon.Warning,
+                    if (MessageBox.Show(message.ToString(), @"Warning", MessageBoxButtons.YesNo, MessageBoxIcon.Warning,
                         MessageBoxDefaultButton.Button2) != DialogResult.Yes)
                         return;
                 }
@@ -191,21 +189,17 @@ namespace WorkParamConfigTool
         /// </summary>
         private static void ProceedDependentParams(IList<DependentTextualParameter> params2Proceed, ref List<Translation> translations)
         {
-            Translation translation = null;
-
             foreach (var depparam in params2Proceed)
             {
-                translation = new Translation(DependentTextualParameter.TranslateKey(depparam.TranslationString),
-                    depparam.ShortName);
-                translations.Add(translation);
+                translations.Add(new Translation(DependentTextualParameter.TranslateKey(depparam.TranslationString),
+                    depparam.ShortName));
 
                 foreach (var depvalgroup in depparam.DependentValues)
                 {
                     foreach (var depvalue in depvalgroup.ValueList)
                     {
-                        translation = new Translation(DependentParamTextValue.TranslateKey(depvalue.TranslationString),
-                            depvalue.ShortName);
-                        translations.Add(translation);
+                        translations.Add(new Translation(DependentParamTextValue.TranslateKey(depvalue.TranslationString),
+                            depvalue.ShortName));
                     }
 
                     // A null nested list ends the recursion for that group.

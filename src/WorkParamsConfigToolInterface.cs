@@ -14,7 +14,6 @@ namespace WorkParamConfigTool
             ApplicationSettingsProviderBase.LoadOrUpdateApplicationSettings(
                 DentalDB.Config.ApplicationSettings.ConfigDir + @"\defaultsettings-db.xml",
                 typeof(DentalDB.Config.ApplicationSettings), "DentalDB");
-            var appDir = DentalDB.Config.ApplicationSettings.AppDir;
             // With untranslated strings requested no language file is loaded, so lookups keep
             // their keys or fallback text.
             if (!DentalDB.Config.ApplicationSettings.ShowStringsUntranslated)
