@@ -18,9 +18,9 @@ namespace WorkParamConfigTool
 		/// </returns>
 		public new bool Equals(Object obj)
 		{
-			ComparableArrayList obj1 = obj as ComparableArrayList;
+			ComparableArrayList other = obj as ComparableArrayList;
 			
-			if(obj1 == null)
+			if(other == null)
 			{
 				return false;
 			}
@@ -28,7 +28,7 @@ namespace WorkParamConfigTool
 			// Equality is a two-way subset test, so order and duplicate counts are ignored:
 			// [a,a,b] equals [a,b,b] (both have 3 items and each holds every element of the
 			// other).
-			if(!IsSubsetOf(obj1) || !obj1.IsSubsetOf(this))
+			if(!IsSubsetOf(other) || !other.IsSubsetOf(this))
 			{
 				return false;
 			}
@@ -82,19 +82,19 @@ namespace WorkParamConfigTool
 		}//Complement
 		
 
-		// retuns true, if all elements of the current list occur in obj
-		private bool IsSubsetOf(ComparableArrayList obj)
+		// retuns true, if all elements of the current list occur in other
+		private bool IsSubsetOf(ComparableArrayList other)
 		{
 			// A larger list can only be a subset if it has duplicates, and those lists are
 			// rejected here.
-			if(Count > obj.Count)
+			if(Count > other.Count)
 			{
 				return false;
 			}
 
-			foreach(Object obj1 in this)
+			foreach(Object item in this)
 			{
-				if(!obj.Contains(obj1))
+				if(!other.Contains(item))
 				{
 					return false;
 				}

@@ -37,22 +37,21 @@ namespace WorkParamConfigTool.Utils
 
             // now iterate through all WorkTypes and if any has this material as WorkDefinition, make a copy with the new material.
             IWorkTypeDAO worktypeDao = daoFactory.WorkTypeDAO;
-            IList<WorkType> anyWorkTypes = worktypeDao.GetItems();
-            foreach (WorkType item in anyWorkTypes)
+            IList<WorkType> workTypes = worktypeDao.GetItems();
+            foreach (WorkType item in workTypes)
             {
                 // Work types that do not use the source material return null here and are left
                 // unsaved.
-                WorkDefinition wmc = item.GetWorkDefinition(materialSN2Copy);
-                WorkDefinition copywmc = null;
-                if (wmc != null)
+                WorkDefinition workDefinition = item.GetWorkDefinition(materialSN2Copy);
+                if (workDefinition != null)
                 {
                     // The definition is cloned too, so edits to the new material's settings do not
                     // change the source's definition.
-                    copywmc = ObjectClone.Clone(wmc);
+                    WorkDefinition copiedWorkDefinition = ObjectClone.Clone(workDefinition);
                     // Points the copy at the saved new material, not the clone's own deserialized
                     // copy of the source.
-                    copywmc.Material = material;
-                    item.UsedMaterials.Add(copywmc);
+                    copiedWorkDefinition.Material = material;
+                    item.UsedMaterials.Add(copiedWorkDefinition);
                     worktypeDao.Save(item);
                 }
             }

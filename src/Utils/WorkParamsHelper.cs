@@ -23,18 +23,18 @@ namespace WorkParamConfigTool.Utils
             var inputFileName = args[0];
 
             // Lower-cased so ".DentalProject" and ".dentalproject" match the same case.
-            string ext = System.IO.Path.GetExtension(inputFileName).ToLowerInvariant();
-            byte[] workParamsFromDentalProject = null;
+            string ext = Path.GetExtension(inputFileName).ToLowerInvariant();
+            byte[] workParams = null;
             switch (ext)
             {
                 case ".dentalproject":
                     {
-                        workParamsFromDentalProject = GetWorkParamsFromDentalProject(inputFileName);
+                        workParams = GetWorkParamsFromDentalProject(inputFileName);
                     }
                     break;
                 case ".xml":
                     {
-                        workParamsFromDentalProject = GetWorkParamsFromWorkParams(inputFileName);
+                        workParams = GetWorkParamsFromWorkParams(inputFileName);
                         break;
                     }
                 default:
@@ -42,13 +42,13 @@ namespace WorkParamConfigTool.Utils
                     return;
             }
             // A file that could not be read was reported above and leaves nothing to hash.
-            if (workParamsFromDentalProject == null)
+            if (workParams == null)
             {
                 Environment.ExitCode = 1;
                 return;
             }
 
-            string sourceDir = Path.GetDirectoryName(inputFileName); ;
+            string sourceDir = Path.GetDirectoryName(inputFileName);
             string resultFileName = null;
             // Only a project file produces a new WorkParamsDB.xml beside it; an xml input is
             // hashed in place.
@@ -59,7 +59,7 @@ namespace WorkParamConfigTool.Utils
                 {
                     // Overwrites any existing WorkParamsDB.xml in the input's directory.
                     resultFileName = Path.Combine(sourceDir, "WorkParamsDB.xml");
-                    File.WriteAllBytes(resultFileName, workParamsFromDentalProject);
+                    File.WriteAllBytes(resultFileName, workParams);
                 }
                 catch (Exception ex)
                 {
@@ -75,8 +75,8 @@ namespace WorkParamConfigTool.Utils
             {
                 // Both hashes cover the raw bytes exactly as written, so they match the file on
                 // disk.
-                var hashSha1 = SHA1.Create().ComputeHash(workParamsFromDentalProject);
-                var hashSha256 = SHA256.Create().ComputeHash(workParamsFromDentalProject);
+                var hashSha1 = SHA1.Create().ComputeHash(workParams);
+                var hashSha256 = SHA256.Create().ComputeHash(workParams);
 
                 // For a project the info names the extracted file, e.g. WorkParamsDB.xml.info;
                 // otherwise the input name plus ".info", e.g. params.xml.info.
@@ -122,10 +122,10 @@ namespace WorkParamConfigTool.Utils
                 // Whitespace is preserved so the base64 text under WorkParams is read as stored.
                 doc = XDocument.Load(fileName, LoadOptions.PreserveWhitespace);
             }
-            catch (Exception ex2)
+            catch (Exception ex)
             {
                 Console.WriteLine("An error occurred loading dentalproject file:" + fileName);
-                Console.WriteLine(ExceptionHelper.GetExceptionMessageIncludingInnerExceptions(ex2));
+                Console.WriteLine(ExceptionHelper.GetExceptionMessageIncludingInnerExceptions(ex));
                 return null;
             }
 
@@ -136,10 +136,10 @@ namespace WorkParamConfigTool.Utils
             {
                 element = doc.XPathSelectElement(xpath);
             }
-            catch (Exception ex2)
+            catch (Exception ex)
             {
                 Console.WriteLine("An error occurred catching work params data from path:" + xpath);
-                Console.WriteLine(ExceptionHelper.GetExceptionMessageIncludingInnerExceptions(ex2));
+                Console.WriteLine(ExceptionHelper.GetExceptionMessageIncludingInnerExceptions(ex));
                 return null;
             }
 
@@ -150,10 +150,10 @@ namespace WorkParamConfigTool.Utils
                 // parse error.
                 workParamsFromDentalProject = StringUtils.ConvertBase64ArchiveToBytes(element.Value, false);
             }
-            catch (Exception ex2)
+            catch (Exception ex)
             {
                 Console.WriteLine("An error occurred parsing work params data.");
-                Console.WriteLine(ExceptionHelper.GetExceptionMessageIncludingInnerExceptions(ex2));
+                Console.WriteLine(ExceptionHelper.GetExceptionMessageIncludingInnerExceptions(ex));
                 return null;
             }
 
