@@ -100,18 +100,18 @@ namespace WorkParamConfigTool.UI
         {
             if ((e.StateChanged & DataGridViewElementStates.Selected) != 0)
             {
-                var dm = (DoubleEnumValue)e.Row.DataBoundItem;
+                var enumValue = (DoubleEnumValue)e.Row.DataBoundItem;
 
-                tbNumParamKeyword.Text = dm.Keyword;
+                tbNumParamKeyword.Text = enumValue.Keyword;
                 tbNumParamKeyword.Enabled = false;
-                tbNumParamValue.Text = dm.Value.ToString();
+                tbNumParamValue.Text = enumValue.Value.ToString();
                 bNewEnumEntry.Enabled = !AllowDefaultValueSelectionOnly;
                 tbNumParamValue.Enabled = false;
                 bSaveEnumEntry.Enabled = false;
 
                 // The current default row shows the box checked and locked. Any other row can be
                 // made the default.
-                var isDefaultValue = (dm == DefaultValue);
+                var isDefaultValue = (enumValue == DefaultValue);
 
                 cbMakeEnumValueDefault.Checked = isDefaultValue;
                 cbMakeEnumValueDefault.Enabled = !isDefaultValue;
@@ -180,7 +180,7 @@ namespace WorkParamConfigTool.UI
 
                 var val = double.Parse(tbNumParamValue.Text);
 
-                var deArr = new DoubleEnumValue
+                var newValue = new DoubleEnumValue
                 {
                     Value = val,
                     Keyword = tbNumParamKeyword.Text
@@ -188,7 +188,7 @@ namespace WorkParamConfigTool.UI
 
                 try
                 {
-                    _numParamEnumValueList.Add(deArr);
+                    _numParamEnumValueList.Add(newValue);
                     // Selecting the added row raises RowStateChanged, which locks the text boxes
                     // again and shows the new entry.
                     dgvNumParamEnumValues.Rows[dgvNumParamEnumValues.Rows.Count - 1].Selected = true;

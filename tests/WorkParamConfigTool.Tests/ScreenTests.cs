@@ -282,7 +282,7 @@ namespace WorkParamConfigTool.Tests
         {
             using (var form = Show(new UI.CustomInfoFieldAdministration.CustomInfoFieldsForm()))
             {
-                Find<TextBox>(form, "tbMatPropertyShortName").Text = "Doctor";
+                Find<TextBox>(form, "tbShortName").Text = "Doctor";
                 Find<CheckBox>(form, "cbIsRequired").Checked = true;
                 Find<CheckBox>(form, "cbKeepHistory").Checked = true;
                 Find<NumericUpDown>(form, "nudHistorySize").Value = 3;
@@ -306,7 +306,7 @@ namespace WorkParamConfigTool.Tests
                 var grid = Find<DataGridView>(form, "dgvCustomInfoFields");
                 grid.CurrentCell = grid.Rows[0].Cells[0];
                 Find<Button>(form, "bDelete").PerformClick();
-                Assert.Equal("Patient", Find<TextBox>(form, "tbMatPropertyShortName").Text);
+                Assert.Equal("Patient", Find<TextBox>(form, "tbShortName").Text);
                 Find<CheckBox>(form, "cbIsRequired").Checked = true;
                 Find<Button>(form, "bSave").PerformClick();
             }

@@ -31,7 +31,7 @@ namespace WorkParamConfigTool.UI.CustomInfoFieldAdministration
             this.dgvCustomInfoFields = new System.Windows.Forms.DataGridView();
             this.bDelete = new System.Windows.Forms.Button();
             this.bNewEntry = new System.Windows.Forms.Button();
-            this.tbMatPropertyShortName = new System.Windows.Forms.TextBox();
+            this.tbShortName = new System.Windows.Forms.TextBox();
             this.lShortName = new System.Windows.Forms.Label();
             this.bSave = new System.Windows.Forms.Button();
             this.bClose = new System.Windows.Forms.Button();
@@ -62,7 +62,7 @@ namespace WorkParamConfigTool.UI.CustomInfoFieldAdministration
             this.dgvCustomInfoFields.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgvCustomInfoFields.Size = new System.Drawing.Size(424, 231);
             this.dgvCustomInfoFields.TabIndex = 0;
-            this.dgvCustomInfoFields.SelectionChanged += new System.EventHandler(this.dgvMaterialProperties_SelectionChanged);
+            this.dgvCustomInfoFields.SelectionChanged += new System.EventHandler(this.dgvCustomInfoFields_SelectionChanged);
             // 
             // bDelete
             // 
@@ -86,13 +86,13 @@ namespace WorkParamConfigTool.UI.CustomInfoFieldAdministration
             this.bNewEntry.UseVisualStyleBackColor = true;
             this.bNewEntry.Click += new System.EventHandler(this.bNewEntry_Click);
             // 
-            // tbMatPropertyShortName
+            // tbShortName
             // 
-            this.tbMatPropertyShortName.Location = new System.Drawing.Point(118, 258);
-            this.tbMatPropertyShortName.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
-            this.tbMatPropertyShortName.Name = "tbMatPropertyShortName";
-            this.tbMatPropertyShortName.Size = new System.Drawing.Size(322, 26);
-            this.tbMatPropertyShortName.TabIndex = 3;
+            this.tbShortName.Location = new System.Drawing.Point(118, 258);
+            this.tbShortName.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.tbShortName.Name = "tbShortName";
+            this.tbShortName.Size = new System.Drawing.Size(322, 26);
+            this.tbShortName.TabIndex = 3;
             // 
             // lShortName
             // 
@@ -193,7 +193,7 @@ namespace WorkParamConfigTool.UI.CustomInfoFieldAdministration
             this.Controls.Add(this.bClose);
             this.Controls.Add(this.bSave);
             this.Controls.Add(this.lShortName);
-            this.Controls.Add(this.tbMatPropertyShortName);
+            this.Controls.Add(this.tbShortName);
             this.Controls.Add(this.bNewEntry);
             this.Controls.Add(this.bDelete);
             this.Controls.Add(this.dgvCustomInfoFields);
@@ -213,7 +213,7 @@ namespace WorkParamConfigTool.UI.CustomInfoFieldAdministration
         private System.Windows.Forms.DataGridView dgvCustomInfoFields;
         private System.Windows.Forms.Button bDelete;
         private System.Windows.Forms.Button bNewEntry;
-        private System.Windows.Forms.TextBox tbMatPropertyShortName;
+        private System.Windows.Forms.TextBox tbShortName;
         private System.Windows.Forms.Label lShortName;
         private System.Windows.Forms.Button bSave;
         private System.Windows.Forms.Button bClose;

@@ -16,7 +16,7 @@ namespace WorkParamConfigTool.UI.CustomInfoFieldAdministration
         /// Bound to the grid; adding or removing here changes grid rows, while the database is
         /// written through the DAO.
         /// </summary>
-        private BindingList<JobCustomInfoField> _properties;
+        private BindingList<JobCustomInfoField> _customInfoFields;
         private DAOFactory _daoFactory;
         #endregion
 
@@ -28,7 +28,7 @@ namespace WorkParamConfigTool.UI.CustomInfoFieldAdministration
             // Unlike the material form, this form builds its own DAO factory from the default work
             // parameter settings.
             _daoFactory = DAOFactory.CreateFromWorkParams(WorkParamsInfo.Default);
-            _properties = new BindingList<JobCustomInfoField>(_daoFactory.JobCustomInfoFieldDAO.GetItems());
+            _customInfoFields = new BindingList<JobCustomInfoField>(_daoFactory.JobCustomInfoFieldDAO.GetItems());
 
             dgvCustomInfoFields.Rows.Clear();
             // Turning off automatic columns keeps the grid to the two columns added below, instead
@@ -44,9 +44,9 @@ namespace WorkParamConfigTool.UI.CustomInfoFieldAdministration
             descriptionColumn.DataPropertyName = "Description";
             dgvCustomInfoFields.Columns.Add(descriptionColumn);
 
-            dgvCustomInfoFields.DataSource = _properties;
+            dgvCustomInfoFields.DataSource = _customInfoFields;
             // Overwritten below; only the visibility set from the delete policy lasts.
-            bDelete.Enabled = (_properties.Count != 0) ? true : false;
+            bDelete.Enabled = _customInfoFields.Count != 0;
 
             dgvCustomInfoFields.AutoResizeColumns();
             dgvCustomInfoFields.ClearSelection();
@@ -70,8 +70,8 @@ namespace WorkParamConfigTool.UI.CustomInfoFieldAdministration
 
             dgvCustomInfoFields.ClearSelection();
             bNewEntry.Enabled = false;
-            tbMatPropertyShortName.Enabled = true;
-            tbMatPropertyShortName.Text = "";
+            tbShortName.Enabled = true;
+            tbShortName.Text = "";
             cbIsRequired.Enabled = true;
             cbIsRequired.Checked = false;
             // A new field starts with the history size from the application settings, not the
@@ -89,13 +89,13 @@ namespace WorkParamConfigTool.UI.CustomInfoFieldAdministration
         #region Save button
         private void bSave_Click(object sender, EventArgs e)
         {
-            if (tbMatPropertyShortName.Text.Length == 0)
+            if (tbShortName.Text.Length == 0)
             {
                 MessageBox.Show("Custom info field short name cannot be empty");
                 return;
             }
 
-            if (!Utils.Helper.IsValidShortName(tbMatPropertyShortName.Text))
+            if (!Utils.Helper.IsValidShortName(tbShortName.Text))
             {
                 MessageBox.Show(Utils.Helper.ValidShortNameDescription);
                 return;
@@ -107,7 +107,7 @@ namespace WorkParamConfigTool.UI.CustomInfoFieldAdministration
             if (isNewEntry)
             {
                 customInfo = new JobCustomInfoField();
-                customInfo.ShortName = tbMatPropertyShortName.Text;
+                customInfo.ShortName = tbShortName.Text;
                 customInfo.IsRequired = cbIsRequired.Checked;
                 customInfo.KeepHistory = cbKeepHistory.Checked;
                 // The up-down control holds a decimal; casting to uint assumes its minimum stays
@@ -120,7 +120,7 @@ namespace WorkParamConfigTool.UI.CustomInfoFieldAdministration
                 // In edit mode the bound object itself is changed, so the grid shows the new
                 // values even if the save below fails.
                 customInfo = dgvCustomInfoFields.SelectedRows[0].DataBoundItem as JobCustomInfoField;
-                customInfo.ShortName = tbMatPropertyShortName.Text;
+                customInfo.ShortName = tbShortName.Text;
                 customInfo.IsRequired = cbIsRequired.Checked;
                 customInfo.KeepHistory = cbKeepHistory.Checked;
                 customInfo.UseLastEnteredAsDefaultValue = cbUseLastEnteredAsDefault.Checked;
@@ -134,7 +134,7 @@ namespace WorkParamConfigTool.UI.CustomInfoFieldAdministration
                 // Only new fields are appended; edited ones are already in the bound list.
                 if (isNewEntry)
                 {
-                    _properties.Add(customInfo);
+                    _customInfoFields.Add(customInfo);
                     // The appended item is the last grid row, so selecting it loads it back into
                     // the editor.
                     dgvCustomInfoFields.Rows[dgvCustomInfoFields.Rows.Count - 1].Selected = true;
@@ -154,7 +154,7 @@ namespace WorkParamConfigTool.UI.CustomInfoFieldAdministration
                 // errors show the full exception.
                 if (msg.Contains("Abort due to constraint violation"))
                 {
-                    string duplicateKeyMessage = string.Format("The short name \"{0}\" already exists.\n Choose another name.", tbMatPropertyShortName.Text);
+                    string duplicateKeyMessage = string.Format("The short name \"{0}\" already exists.\n Choose another name.", tbShortName.Text);
                     MessageBox.Show(duplicateKeyMessage);
                 }
                 else
@@ -184,11 +184,9 @@ namespace WorkParamConfigTool.UI.CustomInfoFieldAdministration
             }
 
             JobCustomInfoField customInfoField = dgvCustomInfoFields.SelectedRows[0].DataBoundItem as JobCustomInfoField;
-            int selectedIndex = dgvCustomInfoFields.SelectedRows[0].Index;
-            string errorMessage = string.Empty;
 
             _daoFactory.JobCustomInfoFieldDAO.DeleteItem(customInfoField);
-            _properties.Remove(customInfoField);
+            _customInfoFields.Remove(customInfoField);
             // Mono selects the neighbour while removing the row, reading the shifted list; select
             // it once more, so that the editor loads the row shown as selected.
             if (dgvCustomInfoFields.SelectedRows.Count > 0)
@@ -200,7 +198,7 @@ namespace WorkParamConfigTool.UI.CustomInfoFieldAdministration
 
             if (dgvCustomInfoFields.Rows.Count == 0)
             {
-                tbMatPropertyShortName.Text = "";
+                tbShortName.Text = "";
                 bDelete.Enabled = false;
             }
         }
@@ -208,15 +206,14 @@ namespace WorkParamConfigTool.UI.CustomInfoFieldAdministration
 
         private void CustomInfoFieldsForm_Load(object sender, EventArgs e)
         {
-            tbMatPropertyShortName.Text = "";
+            tbShortName.Text = "";
             dgvCustomInfoFields.ClearSelection();
         }
 
         /// <summary>
-        /// Wired to the custom info field grid despite its name. A null bound item leaves the
-        /// controls as they were.
+        /// A null bound item leaves the controls as they were.
         /// </summary>
-        private void dgvMaterialProperties_SelectionChanged(object sender, EventArgs e)
+        private void dgvCustomInfoFields_SelectionChanged(object sender, EventArgs e)
         {
             if (dgvCustomInfoFields.SelectedRows.Count > 0)
             {
@@ -230,8 +227,8 @@ namespace WorkParamConfigTool.UI.CustomInfoFieldAdministration
                 cbIsRequired.Enabled = true;
                 cbIsRequired.Checked = field.IsRequired;
                 bSave.Enabled = true;
-                tbMatPropertyShortName.Text = field.ShortName;
-                tbMatPropertyShortName.Enabled = false;
+                tbShortName.Text = field.ShortName;
+                tbShortName.Enabled = false;
 
                 cbKeepHistory.Enabled = true;
                 cbKeepHistory.Checked = field.KeepHistory;

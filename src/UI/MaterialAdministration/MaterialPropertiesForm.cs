@@ -37,7 +37,7 @@ namespace WorkParamConfigTool.UI.MaterialAdministration
             dgvMaterialProperties.DataSource = _properties;
             // The enabled state set here is overwritten a few lines below; only the visibility set
             // from the delete policy lasts.
-            bDelete.Enabled = (_properties.Count != 0) ? true : false;
+            bDelete.Enabled = _properties.Count != 0;
 
             dgvMaterialProperties.AutoResizeColumns();
             dgvMaterialProperties.ClearSelection();
@@ -139,7 +139,6 @@ namespace WorkParamConfigTool.UI.MaterialAdministration
                     return;
                 }
                 MaterialProperty materialProperty = dgvMaterialProperties.SelectedRows[0].DataBoundItem as MaterialProperty;
-                int selectedIndex = dgvMaterialProperties.SelectedRows[0].Index;
                 string msg = string.Empty;
                 // CanRemove runs before DeleteItem and can refuse with a message, such as when the
                 // property is still in use.

@@ -3,7 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.ComponentModel;
 
-using BindingList = System.ComponentModel.BindingList<DentalDB.Base.WorkParameters.Model.Treatment.TextualTreatmentParameter>;
+using TextualTreatmentParameterBindingList = System.ComponentModel.BindingList<DentalDB.Base.WorkParameters.Model.Treatment.TextualTreatmentParameter>;
 
 using DentalDB.Base.WorkParameters.Model.Treatment;
 using DentalDB.Base.WorkParameters.DAO;
@@ -29,7 +29,7 @@ namespace WorkParamConfigTool.UI.TreatmentParameterAdministration
 
         private IDictionary<string, TextualTreatmentParameterValue> _defaultValuesTable = new Dictionary<string, TextualTreatmentParameterValue>();
 
-        private readonly BindingList _paramList;
+        private readonly TextualTreatmentParameterBindingList _paramList;
 
         private readonly DAOFactory _daoFactory;
 
@@ -42,7 +42,7 @@ namespace WorkParamConfigTool.UI.TreatmentParameterAdministration
             _daoFactory = daoFactory;
 
 
-            _paramList = new BindingList(_daoFactory.TreatmentParameterDAO.GetItems());
+            _paramList = new TextualTreatmentParameterBindingList(_daoFactory.TreatmentParameterDAO.GetItems());
             dgvTreatmentParameters.AutoGenerateColumns = false;
             dgvTreatmentParameters.Columns.Add(new DataGridViewTextBoxColumn { HeaderText = "Short name", DataPropertyName = "ShortName" });
             dgvTreatmentParameters.Columns.Add(new DataGridViewTextBoxColumn { HeaderText = "Description", DataPropertyName = "Description" });

@@ -64,7 +64,7 @@ namespace WorkParamConfigTool.UI.UserControls
         /// </summary>
         protected override void OnCreateControl()
         {
-            int Width = 0;
+            int maxWidth = 0;
             using (System.Drawing.Graphics G = CreateGraphics())
             {
                 System.Drawing.Font F = Font;
@@ -97,18 +97,18 @@ namespace WorkParamConfigTool.UI.UserControls
                         }
 
                         System.String Str = I.Text;
-                        int w = (int)G.MeasureString(Str, F).Width + ImageWidth;
-                        if (Width < w)
-                            Width = w;
+                        int itemWidth = (int)G.MeasureString(Str, F).Width + ImageWidth;
+                        if (maxWidth < itemWidth)
+                            maxWidth = itemWidth;
                     }
                 }
             }
 
             // The scrollbar is turned on only when the content is wider than the control.
-            if (Width > this.Width)
+            if (maxWidth > Width)
             {
                 HorizontalScrollbar = true;
-                HorizontalExtent = Width;
+                HorizontalExtent = maxWidth;
             }
 
             base.OnCreateControl();
