@@ -407,7 +407,7 @@ namespace WorkParamConfigTool
             this.Name = "WorkParamsPropertyForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Work Parameter Properties";
-            this.Load += new System.EventHandler(this.onLoad);
+            this.Load += new System.EventHandler(this.WorkParamsPropertyForm_Load);
             this.pWorkType.ResumeLayout(false);
             this.pWorkType.PerformLayout();
             this.groupBox6.ResumeLayout(false);

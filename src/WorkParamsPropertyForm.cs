@@ -24,19 +24,19 @@ namespace WorkParamConfigTool
 
         private IList<AParameter> _workParams = new BindingList<AParameter>();
         private ResourceManager rm;
-        private ILabModel Model;
-        private LabControl Control;
+        private ILabModel _model;
+        private LabControl _control;
         private WorkType _selectedWorkType;
         private WorkParamsForm parent;
         private bool newEntry;
-        private ItemCheckEventHandler ICEH;
+        private ItemCheckEventHandler _itemCheckHandler;
 
-        public WorkParamsPropertyForm(ILabModel Model, LabControl Control, WorkParamsForm parent, bool newEntry, DAOFactory daoFactory)
+        public WorkParamsPropertyForm(ILabModel model, LabControl control, WorkParamsForm parent, bool newEntry, DAOFactory daoFactory)
         {
             _daoFactory = daoFactory;
             // WireUp runs before InitializeComponent, so the control receives this view before any
             // child control exists.
-            WireUp(Control, Model);
+            WireUp(control, model);
             InitializeComponent();
             try
             {
@@ -63,7 +63,7 @@ namespace WorkParamConfigTool
             this.newEntry = newEntry;
             // For a new entry this value is replaced by a fresh WorkType further down, after the
             // parameter list has been bound.
-            _selectedWorkType = (WorkType)parent.SelectedWorkType;
+            _selectedWorkType = parent.SelectedWorkType;
 
             dgvNumericDefaultValues.AllowUserToAddRows = false;
             dgvNumericDefaultValues.AllowUserToDeleteRows = false;
@@ -134,8 +134,8 @@ namespace WorkParamConfigTool
 
             // The handler is kept in a field so it can be detached and reattached around
             // programmatic check changes.
-            ICEH = new ItemCheckEventHandler(CLBWorkParams_ItemCheck);
-            CLBWorkParams.ItemCheck += ICEH;
+            _itemCheckHandler = new ItemCheckEventHandler(CLBWorkParams_ItemCheck);
+            CLBWorkParams.ItemCheck += _itemCheckHandler;
 
             // Binding the list must come before BindDefaultValues, which looks items up by their
             // description.
@@ -145,16 +145,15 @@ namespace WorkParamConfigTool
             // starts with empty grids.
             if (!newEntry)
             {
-                WorkType newWorkType = _selectedWorkType as WorkType;
-                tBWorkSN.Text = newWorkType.ShortName;
+                tBWorkSN.Text = _selectedWorkType.ShortName;
                 // short name is not editable for existing work types
                 tBWorkSN.Enabled = false;
-                cbSeparateGingivaScanPossible.Checked = newWorkType.SeparateGingivaScanPossible;
-                cbAutoConnector.Checked = newWorkType.AutoConnector;
-                cbConnectorPossible.Checked = newWorkType.ConnectorPossible;
-                cbConnectorCanConnectThrough.Checked = newWorkType.ConnectorCanConnectThrough;
-                cbExcludeForMultiDieMode.Checked = newWorkType.ExcludeInMultiDieMode;
-                cbRequiresAdvancedModule.Checked = newWorkType.RequiresAdvancedModule;
+                cbSeparateGingivaScanPossible.Checked = _selectedWorkType.SeparateGingivaScanPossible;
+                cbAutoConnector.Checked = _selectedWorkType.AutoConnector;
+                cbConnectorPossible.Checked = _selectedWorkType.ConnectorPossible;
+                cbConnectorCanConnectThrough.Checked = _selectedWorkType.ConnectorCanConnectThrough;
+                cbExcludeForMultiDieMode.Checked = _selectedWorkType.ExcludeInMultiDieMode;
+                cbRequiresAdvancedModule.Checked = _selectedWorkType.RequiresAdvancedModule;
                 BindDefaultValues();
             }
             else
@@ -202,12 +201,12 @@ namespace WorkParamConfigTool
 
             // Column 2 holds the parameter object itself. The CellFormatting handler shows "edit"
             // in its place.
-            var cfg = (NumericEnumWorkTypeParameter)dgv.Rows[e.RowIndex].Cells[2].Value;
+            var enumParam = (NumericEnumWorkTypeParameter)dgv.Rows[e.RowIndex].Cells[2].Value;
 
             var newForm = new UI.NumericEnumParameterValuesEditorWindow();
 
 
-            newForm.Parameter = cfg;
+            newForm.Parameter = enumParam;
             newForm.StartPosition = FormStartPosition.CenterParent;
 
 
@@ -217,17 +216,17 @@ namespace WorkParamConfigTool
                 {
                     // The editor's value list replaces the base values only when the override
                     // option was chosen. Otherwise the parameter keeps its values.
-                    cfg.Values = newForm.Values;
+                    enumParam.Values = newForm.Values;
                 }
 
                 // Without an explicit default the first entry becomes the default, so Values must
                 // not be empty here.
-                cfg.Value = newForm.DefaultValue ?? newForm.Values.First();
+                enumParam.Value = newForm.DefaultValue ?? newForm.Values.First();
 
                 // The description cell is written directly, because the enum grid is not
                 // data-bound.
-                dgv.Rows[e.RowIndex].Cells[1].Value = cfg.Value.Description;
-                dgv.Rows[e.RowIndex].Cells[2].Value = cfg;
+                dgv.Rows[e.RowIndex].Cells[1].Value = enumParam.Value.Description;
+                dgv.Rows[e.RowIndex].Cells[2].Value = enumParam;
 
             }
         }
@@ -308,7 +307,7 @@ namespace WorkParamConfigTool
                     e.Cancel = true;
                 }
 
-                if (e.Cancel == true)
+                if (e.Cancel)
                 {
                     MessageBox.Show(errMsg);
                     return;
@@ -347,7 +346,7 @@ namespace WorkParamConfigTool
                     e.Cancel = true;
                 }
 
-                if (e.Cancel == true)
+                if (e.Cancel)
                 {
                     MessageBox.Show(errMsg);
                     return;
@@ -385,7 +384,7 @@ namespace WorkParamConfigTool
                     e.Cancel = true;
                 }
 
-                if (e.Cancel == true)
+                if (e.Cancel)
                 {
                     MessageBox.Show(errMsg);
                     return;
@@ -426,7 +425,7 @@ namespace WorkParamConfigTool
                     e.Cancel = true;
                 }
 
-                if (e.Cancel == true)
+                if (e.Cancel)
                 {
                     MessageBox.Show(errMsg);
                     return;
@@ -492,7 +491,7 @@ namespace WorkParamConfigTool
         private void AddTextualRow(TextualWorkTypeParameter param)
         {
 
-            var fthrow = new DataGridViewRow();
+            var row = new DataGridViewRow();
             var desc = new DataGridViewTextBoxCell();
             desc.Value = param.Description;
             var cboCell = new DataGridViewComboBoxCell();
@@ -511,11 +510,11 @@ namespace WorkParamConfigTool
             cboCell.DisplayMember = "Description";
             cboCell.ValueMember = "Self";
 
-            fthrow.Cells.AddRange(desc, cboCell);
-            dgvTextualDefaultValues.Rows.Add(fthrow);
+            row.Cells.AddRange(desc, cboCell);
+            dgvTextualDefaultValues.Rows.Add(row);
             // Each parameter may be added only once. A second Add for the same key throws, which
             // is why check changes are suppressed while the grids are filled.
-            _textualParams.Add(param, fthrow);
+            _textualParams.Add(param, row);
         }
 
         private void AddNumericRow(NumericWorkTypeParameter param)
@@ -547,7 +546,7 @@ namespace WorkParamConfigTool
         {
             // Checking items in code raises ItemCheck. With the handler detached, rows are not
             // added twice, once by the handler and once by the loops below.
-            CLBWorkParams.ItemCheck -= ICEH;
+            CLBWorkParams.ItemCheck -= _itemCheckHandler;
 
             if (_selectedWorkType != null)
             {
@@ -569,7 +568,7 @@ namespace WorkParamConfigTool
                 }
             }
 
-            CLBWorkParams.ItemCheck += ICEH;
+            CLBWorkParams.ItemCheck += _itemCheckHandler;
 
             // Only after the checks are restored are the row maps rebuilt from the work type's own
             // parameter objects.
@@ -605,7 +604,7 @@ namespace WorkParamConfigTool
         {
             // Re-checks the items of every parameter that currently has a row, for example after
             // the list contents changed. The handler is off so no rows are added.
-            CLBWorkParams.ItemCheck -= ICEH;
+            CLBWorkParams.ItemCheck -= _itemCheckHandler;
 
             foreach (NumericWorkTypeParameter p in _numericParams.Keys)
             {
@@ -622,20 +621,19 @@ namespace WorkParamConfigTool
                 CLBWorkParams.SetItemChecked(CLBWorkParams.FindStringExact(p.Description), true);
             }
 
-            CLBWorkParams.ItemCheck += ICEH;
+            CLBWorkParams.ItemCheck += _itemCheckHandler;
         }
         #endregion
         private void WireUp(LabControl paramControl, ILabModel paramModel)
         {
-            ILabModel oldModel = Model;
-            Model = paramModel;
-            Control = paramControl;
-            Control.SetModel(Model);
-            Control.SetView(this);
+            _model = paramModel;
+            _control = paramControl;
+            _control.SetModel(_model);
+            _control.SetView(this);
         }
         public void Update(ILabModel paramModel)
         {
-            Model = paramModel;
+            _model = paramModel;
             UpdateView();
         }
 
@@ -643,18 +641,17 @@ namespace WorkParamConfigTool
         {
             // Rebinding the DataSource resets the check states. The handler is detached so that
             // reset does not add or remove rows.
-            CLBWorkParams.ItemCheck -= ICEH;
+            CLBWorkParams.ItemCheck -= _itemCheckHandler;
             BindWorkParameters();
-            CLBWorkParams.ItemCheck += ICEH;
+            CLBWorkParams.ItemCheck += _itemCheckHandler;
         }
 
         private void BindWorkParameters()
         {
 
-            var paramDAO = _daoFactory.WorkParameterDAO;
             // The list is reloaded from the database on every refresh, so items are new instances.
             // Rows are matched by Equals or ShortName, not by reference.
-            _workParams = new BindingList<AParameter>(paramDAO.GetItems());
+            _workParams = new BindingList<AParameter>(_daoFactory.WorkParameterDAO.GetItems());
 
             CLBWorkParams.DataSource = _workParams;
             CLBWorkParams.DisplayMember = "Description";
@@ -736,11 +733,11 @@ namespace WorkParamConfigTool
                             if (currWorkParameter is TextualParameter)
                             {
                                 TextualWorkTypeParameter remParam = null;
-                                foreach (TextualWorkTypeParameter nparam in _textualParams.Keys)
+                                foreach (TextualWorkTypeParameter tparam in _textualParams.Keys)
                                 {
-                                    if (nparam.Parameter.Equals(currWorkParameter))
+                                    if (tparam.Parameter.Equals(currWorkParameter))
                                     {
-                                        remParam = nparam;
+                                        remParam = tparam;
                                         break;
                                     }
                                 }
@@ -756,12 +753,12 @@ namespace WorkParamConfigTool
 
         private void bAddParam_Click(object sender, EventArgs e)
         {
-            UI.WorkParameterProperty wppf = new UI.WorkParameterProperty(null, _daoFactory);
-            wppf.WorkParameterUpdated += new UI.WorkParameterProperty.WorkParameterUpdatedHandler(wppf_WorkParameterUpdated);
-            wppf.ShowDialog(this);
+            UI.WorkParameterProperty parameterForm = new UI.WorkParameterProperty(null, _daoFactory);
+            parameterForm.WorkParameterUpdated += new UI.WorkParameterProperty.WorkParameterUpdatedHandler(parameterForm_WorkParameterUpdated);
+            parameterForm.ShowDialog(this);
         }
 
-        private void wppf_WorkParameterUpdated(AParameter wp)
+        private void parameterForm_WorkParameterUpdated(AParameter wp)
         {
             // An unknown parameter is appended to the list. The checks are then reapplied from the
             // current rows, so existing selections stay visible.
@@ -845,9 +842,9 @@ namespace WorkParamConfigTool
         {
             if (CLBWorkParams.SelectedIndex != -1)
             {
-                UI.WorkParameterProperty wppf = new UI.WorkParameterProperty(CLBWorkParams.SelectedItem as AParameter, _daoFactory);
-                wppf.WorkParameterUpdated += new UI.WorkParameterProperty.WorkParameterUpdatedHandler(wppf_WorkParameterUpdated);
-                wppf.ShowDialog(this);
+                UI.WorkParameterProperty parameterForm = new UI.WorkParameterProperty(CLBWorkParams.SelectedItem as AParameter, _daoFactory);
+                parameterForm.WorkParameterUpdated += new UI.WorkParameterProperty.WorkParameterUpdatedHandler(parameterForm_WorkParameterUpdated);
+                parameterForm.ShowDialog(this);
             }
         }
 
@@ -867,38 +864,38 @@ namespace WorkParamConfigTool
                     _selectedWorkType.RequiresAdvancedModule = cbRequiresAdvancedModule.Checked;
 
                     // DELETING NON EXISTING NUMERIC PARAMETERS
-                    IList<NumericParameter> notExistingParams = new List<NumericParameter>();
-                    foreach (NumericWorkTypeParameter i in _numericParams.Keys)
+                    IList<NumericParameter> containedParams = new List<NumericParameter>();
+                    foreach (NumericWorkTypeParameter rowParam in _numericParams.Keys)
                     {
-                        notExistingParams.Add(i.Parameter);
+                        containedParams.Add(rowParam.Parameter);
                     }
 
-                    _selectedWorkType.RemoveNotContainedNumericParameters(notExistingParams);
+                    _selectedWorkType.RemoveNotContainedNumericParameters(containedParams);
 
                     // SAVING VALUES TO WORKTYPE
-                    foreach (NumericWorkTypeParameter i in _numericParams.Keys)
+                    foreach (NumericWorkTypeParameter rowParam in _numericParams.Keys)
                     {
-                        NumericWorkTypeParameter param = _selectedWorkType.FindNumericParameter(i.Parameter);
+                        NumericWorkTypeParameter param = _selectedWorkType.FindNumericParameter(rowParam.Parameter);
                         if (param == null)
                         {
-                            DataGridViewRow paramRow = _numericParams[i];
+                            DataGridViewRow paramRow = _numericParams[rowParam];
 
 
                             // A null cell is saved as 0. Parsing uses the session culture, which
                             // matches the decimal text the grid shows.
-                            i.Value = (paramRow.Cells[1].Value == null ? 0d : double.Parse(paramRow.Cells[1].Value.ToString()));
-                            i.MinValue = (paramRow.Cells[2].Value == null ? 0d : double.Parse(paramRow.Cells[2].Value.ToString()));
-                            i.MaxValue = (paramRow.Cells[3].Value == null ? 0d : double.Parse(paramRow.Cells[3].Value.ToString()));
-                            i.StepSize = (paramRow.Cells[4].Value == null ? 0d : double.Parse(paramRow.Cells[4].Value.ToString()));
+                            rowParam.Value = (paramRow.Cells[1].Value == null ? 0d : double.Parse(paramRow.Cells[1].Value.ToString()));
+                            rowParam.MinValue = (paramRow.Cells[2].Value == null ? 0d : double.Parse(paramRow.Cells[2].Value.ToString()));
+                            rowParam.MaxValue = (paramRow.Cells[3].Value == null ? 0d : double.Parse(paramRow.Cells[3].Value.ToString()));
+                            rowParam.StepSize = (paramRow.Cells[4].Value == null ? 0d : double.Parse(paramRow.Cells[4].Value.ToString()));
 
                             // A parameter new to the work type is added as the row's own object.
                             // An existing one is updated in place.
-                            _selectedWorkType.NumericWorkTypeParameters.Add(i);
+                            _selectedWorkType.NumericWorkTypeParameters.Add(rowParam);
 
                         }
                         else
                         {
-                            DataGridViewRow paramRow = _numericParams[i];
+                            DataGridViewRow paramRow = _numericParams[rowParam];
 
 
                             param.Value = paramRow.Cells[1].Value == null ? 0d : double.Parse(paramRow.Cells[1].Value.ToString());
@@ -908,46 +905,46 @@ namespace WorkParamConfigTool
                         }
                     }
 
-                    IList<TextualParameter> notExistingTextParams = new List<TextualParameter>();
-                    foreach (TextualWorkTypeParameter i in _textualParams.Keys)
+                    IList<TextualParameter> containedTextParams = new List<TextualParameter>();
+                    foreach (TextualWorkTypeParameter rowParam in _textualParams.Keys)
                     {
-                        notExistingTextParams.Add(i.Parameter);
+                        containedTextParams.Add(rowParam.Parameter);
                     }
 
-                    _selectedWorkType.RemoveNotContainedTextualParameters(notExistingTextParams);
+                    _selectedWorkType.RemoveNotContainedTextualParameters(containedTextParams);
 
-                    foreach (TextualWorkTypeParameter i in _textualParams.Keys)
+                    foreach (TextualWorkTypeParameter rowParam in _textualParams.Keys)
                     {
-                        TextualWorkTypeParameter param = _selectedWorkType.FindTextualParameter(i.Parameter);
+                        TextualWorkTypeParameter param = _selectedWorkType.FindTextualParameter(rowParam.Parameter);
                         if (param == null)
                         {
-                            DataGridViewRow paramRow = _textualParams[i];
+                            DataGridViewRow paramRow = _textualParams[rowParam];
 
 
                             // The combo cell's value is the ParamTextValue object itself, or null
                             // when nothing is selected.
-                            i.Value = (paramRow.Cells[1] as DataGridViewComboBoxCell).Value as ParamTextValue;
+                            rowParam.Value = paramRow.Cells[1].Value as ParamTextValue;
 
-                            _selectedWorkType.TextualWorkTypeParameters.Add(i);
+                            _selectedWorkType.TextualWorkTypeParameters.Add(rowParam);
 
                         }
                         else
                         {
-                            DataGridViewRow paramRow = _textualParams[i];
+                            DataGridViewRow paramRow = _textualParams[rowParam];
 
 
-                            param.Value = (paramRow.Cells[1] as DataGridViewComboBoxCell).Value as ParamTextValue;
+                            param.Value = paramRow.Cells[1].Value as ParamTextValue;
                         }
                     }
 
 
-                    IList<NumericParameterEnumerative> notExistingNumericEnumParams = new List<NumericParameterEnumerative>();
+                    IList<NumericParameterEnumerative> containedNumericEnumParams = new List<NumericParameterEnumerative>();
                     foreach (var item in _numericEnumParams.Keys)
                     {
-                        notExistingNumericEnumParams.Add(item.Parameter);
+                        containedNumericEnumParams.Add(item.Parameter);
                     }
 
-                    _selectedWorkType.RemoveNotContainedNumericEnumParameters(notExistingNumericEnumParams);
+                    _selectedWorkType.RemoveNotContainedNumericEnumParameters(containedNumericEnumParams);
                     // Only enum parameters not yet on the work type are added. Existing ones are
                     // not written again in this loop.
                     foreach (var item in _numericEnumParams.Keys)
@@ -1009,19 +1006,17 @@ namespace WorkParamConfigTool
             if (CLBWorkParams.SelectedIndex != -1)
             {
                 AParameter param = (AParameter)CLBWorkParams.SelectedItem;
-                IWorkTypeDAO workTypeDao = _daoFactory.WorkTypeDAO;
-                bool inUse = workTypeDao.IsParameterInUse(param);
+                bool inUse = _daoFactory.WorkTypeDAO.IsParameterInUse(param);
 
                 // A parameter used by any work type is never deleted from the database.
                 if (inUse)
                 {
-                    String msg = Model.GetExceptionText("InUse", "Can not remove value. Value is used by another object", "");
+                    String msg = _model.GetExceptionText("InUse", "Can not remove value. Value is used by another object", "");
                     MessageBox.Show(msg);
                     return;
                 }
 
-                DentalDB.Base.WorkParameters.DAO.Parameters.IWorkParameterDAO workParamDAO = _daoFactory.WorkParameterDAO;
-                workParamDAO.DeleteItem(param);
+                _daoFactory.WorkParameterDAO.DeleteItem(param);
                 // After deletion the list changes, so the checks are restored from the remaining
                 // rows.
                 _workParams.Remove(param);
@@ -1039,8 +1034,7 @@ namespace WorkParamConfigTool
 
         private void bRemoveMaterialSpecificValues_Click(object sender, EventArgs e)
         {
-            bool isEnabled = this.tBWorkSN.Enabled;
-            if (isEnabled || !Utils.Helper.ConfirmDangerousOperation())
+            if (tBWorkSN.Enabled || !Utils.Helper.ConfirmDangerousOperation())
             {
                 return;
             }
@@ -1048,9 +1042,9 @@ namespace WorkParamConfigTool
             _daoFactory.WorkTypeDAO.Save(_selectedWorkType);
         }
 
-        private void onLoad(object sender, EventArgs e)
+        private void WorkParamsPropertyForm_Load(object sender, EventArgs e)
         {
-            this.dgvNumericDefaultValues.AutoResizeColumns();
+            dgvNumericDefaultValues.AutoResizeColumns();
         }
 
         private void dgvNumericDefaultValues_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)

@@ -68,20 +68,20 @@ namespace WorkParamConfigTool.UI
             }
             else if (_WorkParameter is NumericParameterRanged)
             {
-                var ptr = _WorkParameter as NumericParameterRanged;
+                var ranged = _WorkParameter as NumericParameterRanged;
 
                 workParameterModifierControl.NewEntry = false;
                 workParameterModifierControl.ParameterType = ParameterTypeEnum.NumericRange;
-                workParameterModifierControl.ShortName = ptr.ShortName;
-                workParameterModifierControl.Unit = ptr.Unit == null ? "" : ptr.Unit;
-                workParameterModifierControl.MinValue = ptr.MinValue;
-                workParameterModifierControl.MaxValue = ptr.MaxValue;
-                workParameterModifierControl.StepSize = ptr.StepSize;
+                workParameterModifierControl.ShortName = ranged.ShortName;
+                workParameterModifierControl.Unit = ranged.Unit == null ? "" : ranged.Unit;
+                workParameterModifierControl.MinValue = ranged.MinValue;
+                workParameterModifierControl.MaxValue = ranged.MaxValue;
+                workParameterModifierControl.StepSize = ranged.StepSize;
                 // The short name is locked for existing parameters and is never copied back in
                 // UpdateData, so it acts as the fixed identity once saved.
                 workParameterModifierControl.ShortNameEnabled = false;
                 workParameterModifierControl.NewParameter = false;
-                workParameterModifierControl.NumericDefaultValue = ptr.DefaultValue;
+                workParameterModifierControl.NumericDefaultValue = ranged.DefaultValue;
             }
             else if (_WorkParameter is NumericParameterEnumerative)
             {
@@ -129,9 +129,9 @@ namespace WorkParamConfigTool.UI
                 case ParameterTypeEnum.NumericEnum:
                 // Numeric types share the narrow layout; only the textual editor needs the wide
                 // 900-unit form. Heights stay at 490.
-                case ParameterTypeEnum.NumericRange: Size = new System.Drawing.Size(dpiAware(324), dpiAware(490)); break;
-                case ParameterTypeEnum.Textual: Size = new System.Drawing.Size(dpiAware(900), dpiAware(490)); break;
-                default: Size = new System.Drawing.Size(dpiAware(324), dpiAware(490)); break;
+                case ParameterTypeEnum.NumericRange: Size = new System.Drawing.Size(ScaleToDpi(324), ScaleToDpi(490)); break;
+                case ParameterTypeEnum.Textual: Size = new System.Drawing.Size(ScaleToDpi(900), ScaleToDpi(490)); break;
+                default: Size = new System.Drawing.Size(ScaleToDpi(324), ScaleToDpi(490)); break;
             }
         }
 
@@ -139,15 +139,15 @@ namespace WorkParamConfigTool.UI
         /// Scales a size given for 96 DPI by the DPI reported by the system helper. At 144 DPI, 324
         /// becomes 486. The result is truncated toward zero.
         /// </summary>
-        int dpiAware(double qnt)
+        int ScaleToDpi(double size)
         {
-            double x = 0;
-            double y = 0;
+            double dpiX = 0;
+            double dpiY = 0;
             // Only the first reported value is used, so both width and height scale by the same
             // factor.
-            SolverenSystemHelper.GetDPISettings(out x, out y);
+            SolverenSystemHelper.GetDPISettings(out dpiX, out dpiY);
 
-            return (int)(qnt * (x / 96));
+            return (int)(size * (dpiX / 96));
         }
         private void workParameterModifierControl_SubmitClicked()
         {
@@ -196,13 +196,13 @@ namespace WorkParamConfigTool.UI
                 case ParameterTypeEnum.NumericRange:
                     #region
                     {
-                        var ptr = _WorkParameter as NumericParameterRanged;
+                        var ranged = _WorkParameter as NumericParameterRanged;
 
-                        ptr.MinValue = workParameterModifierControl.MinValue;
-                        ptr.MaxValue = workParameterModifierControl.MaxValue;
-                        ptr.StepSize = workParameterModifierControl.StepSize;
-                        ptr.Unit = workParameterModifierControl.Unit;
-                        ptr.DefaultValue = workParameterModifierControl.NumericDefaultValue;
+                        ranged.MinValue = workParameterModifierControl.MinValue;
+                        ranged.MaxValue = workParameterModifierControl.MaxValue;
+                        ranged.StepSize = workParameterModifierControl.StepSize;
+                        ranged.Unit = workParameterModifierControl.Unit;
+                        ranged.DefaultValue = workParameterModifierControl.NumericDefaultValue;
                     }
                     #endregion
                     break;
