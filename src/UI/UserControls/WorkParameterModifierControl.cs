@@ -239,12 +239,9 @@ namespace WorkParamConfigTool.UI.UserControls
 
         private bool IsValidTextualInput()
         {
-            bool valid = true;
             // parameter must have values
-            valid = ParameterValues.Count > 0
+            return ParameterValues.Count > 0
                 && TextualDefaultValue != null;
-
-            return valid;
         }
 
         #endregion
@@ -737,8 +734,8 @@ namespace WorkParamConfigTool.UI.UserControls
 
                         tbValueShortName.Text = "";
 
-                        // find root tv node
-                        TreeNode tvRootnode = null;
+                        // find the value's tv node
+                        TreeNode tvValueNode = null;
                         foreach (TreeNode tvNode in rootNode.Nodes)
                         {
                             ParamTextValue value = tvNode.Tag as ParamTextValue;
@@ -746,15 +743,15 @@ namespace WorkParamConfigTool.UI.UserControls
                             // comparison the grid uses.
                             if (value.Equals(item))
                             {
-                                tvRootnode = tvNode;
+                                tvValueNode = tvNode;
                                 break;
                             }
                         }
 
-                        if (tvRootnode != null)
+                        if (tvValueNode != null)
                         {
-                            ParamTextValue baseValue = tvRootnode.Tag as ParamTextValue;
-                            foreach (TreeNode tvNodeDepParam in tvRootnode.Nodes)
+                            ParamTextValue baseValue = tvValueNode.Tag as ParamTextValue;
+                            foreach (TreeNode tvNodeDepParam in tvValueNode.Nodes)
                             {
                                 DependentTextualParameter depParam = tvNodeDepParam.Tag as DependentTextualParameter;
                                 // Every dependent parameter under this base value drops its value
@@ -762,7 +759,7 @@ namespace WorkParamConfigTool.UI.UserControls
                                 // a deleted value.
                                 depParam.RemoveDependentValueGroup(baseValue);
                             }
-                            tvRootnode.Remove();
+                            tvValueNode.Remove();
                         }
                     }
                     else
@@ -812,22 +809,21 @@ namespace WorkParamConfigTool.UI.UserControls
             {
                 // The duplicate check is case-sensitive and ordinal. Names differing only in case
                 // pass here and may still hit the store's constraint.
-                int cnt = _paramValueList.Count(item => item.ShortName == tbValueShortName.Text);
-                if (cnt > 0)
+                if (_paramValueList.Count(item => item.ShortName == tbValueShortName.Text) > 0)
                 {
                     MessageBox.Show("This short name is already used. Choose another name.");
                     return;
                 }
 
                 // Create new entry
-                var currentOptionValue = new ParamTextValue()
+                var newValue = new ParamTextValue()
                 {
                     ShortName = tbValueShortName.Text
                 };
                 // Update GridView
                 try
                 {
-                    _paramValueList.Add(currentOptionValue);
+                    _paramValueList.Add(newValue);
                     // Selecting the new row raises RowStateChanged, which fills the short name box
                     // and resets the buttons and the default checkbox.
                     this.dgvAvalValues.Rows[this.dgvAvalValues.Rows.Count - 1].Selected = true;
@@ -841,7 +837,7 @@ namespace WorkParamConfigTool.UI.UserControls
 
                     // The new value gets a level-1 node so dependent parameters can be dropped on
                     // it right away.
-                    TreeNode tvNodeParamValue = new TreeNode { Text = currentOptionValue.Description, Tag = currentOptionValue, ForeColor = DEP_PARAM_VALUE_COLOR };
+                    TreeNode tvNodeParamValue = new TreeNode { Text = newValue.Description, Tag = newValue, ForeColor = DEP_PARAM_VALUE_COLOR };
                     rootNode.Nodes.Add(tvNodeParamValue);
                 }
                 catch (Exception exp)
@@ -851,7 +847,7 @@ namespace WorkParamConfigTool.UI.UserControls
                         // On failure the half-added value is taken back out of the bound list. Any
                         // error from that removal is ignored so the original error is still
                         // reported.
-                        _paramValueList.Remove(currentOptionValue);
+                        _paramValueList.Remove(newValue);
                     }
                     catch
                     {
@@ -862,8 +858,7 @@ namespace WorkParamConfigTool.UI.UserControls
                     // and any other error is shown raw.
                     if (expStr.Contains("Abort due to constraint violation"))
                     {
-                        string remStr = string.Format("The short name \"{0}\" already exists.\n Choose another name.", tbValueShortName.Text);
-                        MessageBox.Show(remStr);
+                        MessageBox.Show(string.Format("The short name \"{0}\" already exists.\n Choose another name.", tbValueShortName.Text));
                     }
                     else
                     {
@@ -879,22 +874,22 @@ namespace WorkParamConfigTool.UI.UserControls
             // Only selection changes update the form. Other row state changes are ignored.
             if ((e.StateChanged & DataGridViewElementStates.Selected) != 0)
             {
-                ParamTextValue param = e.Row.DataBoundItem as ParamTextValue;
+                ParamTextValue selectedValue = e.Row.DataBoundItem as ParamTextValue;
                 // Mono selects the next row while a deleted value's row is still in the grid, when
                 // the list holds no value at that index any more; the right row follows.
-                if (param == null)
+                if (selectedValue == null)
                 {
                     return;
                 }
                 // change UI component.
                 bNewValue.Enabled = true;
-                tbValueShortName.Text = param.ShortName;
+                tbValueShortName.Text = selectedValue.ShortName;
 
                 tbValueShortName.Enabled = false;
                 bSaveValue.Enabled = false;
                 // The checkbox mirrors whether the selected row is the current default, and
                 // setting it runs cbIsDefaultValue_CheckedChanged.
-                if (param.Equals(TextualDefaultValue))
+                if (selectedValue.Equals(TextualDefaultValue))
                 {
                     cbIsDefaultValue.Checked = true;
                 }
@@ -1135,7 +1130,7 @@ namespace WorkParamConfigTool.UI.UserControls
                 return;
             }
 
-            DependentTextualParameter tvParentDepParam = depParameterNode.Tag as DependentTextualParameter;
+            DependentTextualParameter parentDepParam = depParameterNode.Tag as DependentTextualParameter;
             TreeNode tvNode = new TreeNode { Name = shortName, Text = shortName, ForeColor = DEP_PARAM_VALUE_COLOR };
             depParameterNode.Nodes.Add(tvNode);
             if (!depParameterNode.IsExpanded)
@@ -1150,10 +1145,10 @@ namespace WorkParamConfigTool.UI.UserControls
                 DependentParamTextValue newDepValue = new DependentParamTextValue
                 {
                     ShortName = shortName,
-                    Parameter = tvParentDepParam,
+                    Parameter = parentDepParam,
                     BaseValueReference = baseValue.ShortName
                 };
-                tvParentDepParam.AddDependentValue(newDepValue, baseValue);
+                parentDepParam.AddDependentValue(newDepValue, baseValue);
                 // The tag is set only once a backend value exists. Under any other parent the node
                 // keeps a null tag.
                 tvNode.Tag = newDepValue;
@@ -1164,11 +1159,11 @@ namespace WorkParamConfigTool.UI.UserControls
                 DependentParamTextValue newDepValue = new DependentParamTextValue
                 {
                     ShortName = shortName,
-                    Parameter = tvParentDepParam,
+                    Parameter = parentDepParam,
                     BaseValueReference = baseValue.ShortName
                 };
 
-                tvParentDepParam.AddDependentValue(newDepValue, baseValue);
+                parentDepParam.AddDependentValue(newDepValue, baseValue);
                 tvNode.Tag = newDepValue;
             }
         }
