@@ -41,7 +41,7 @@ namespace WorkParamConfigTool
 			this.bRemoveOne = new System.Windows.Forms.Button();
 			this.bRemoveAll = new System.Windows.Forms.Button();
 			this.bAddAll = new System.Windows.Forms.Button();
-			this.button1 = new System.Windows.Forms.Button();
+			this.bManageImages = new System.Windows.Forms.Button();
 			this.groupBox2 = new System.Windows.Forms.GroupBox();
 			this.groupBox3 = new System.Windows.Forms.GroupBox();
 			this.clbCompatibleMaterials = new System.Windows.Forms.CheckedListBox();
@@ -159,7 +159,7 @@ namespace WorkParamConfigTool
 			this.checkBoxIsDefaultValue.TabIndex = 25;
 			this.checkBoxIsDefaultValue.Text = "Default value";
 			this.checkBoxIsDefaultValue.UseVisualStyleBackColor = true;
-			this.checkBoxIsDefaultValue.CheckedChanged += new System.EventHandler(this.cbIsDefaultValue_CheckedChanged);
+			this.checkBoxIsDefaultValue.CheckedChanged += new System.EventHandler(this.checkBoxIsDefaultValue_CheckedChanged);
 			// 
 			// cbCategoriesForValue
 			// 
@@ -341,15 +341,15 @@ namespace WorkParamConfigTool
 			this.bAddAll.UseVisualStyleBackColor = true;
 			this.bAddAll.Click += new System.EventHandler(this.bAddAll_Click);
 			// 
-			// button1
+			// bManageImages
 			// 
-			this.button1.Location = new System.Drawing.Point(211, 66);
-			this.button1.Name = "button1";
-			this.button1.Size = new System.Drawing.Size(79, 23);
-			this.button1.TabIndex = 29;
-			this.button1.Text = "Add/Remove";
-			this.button1.UseVisualStyleBackColor = true;
-			this.button1.Click += new System.EventHandler(this.button1_Click);
+			this.bManageImages.Location = new System.Drawing.Point(211, 66);
+			this.bManageImages.Name = "bManageImages";
+			this.bManageImages.Size = new System.Drawing.Size(79, 23);
+			this.bManageImages.TabIndex = 29;
+			this.bManageImages.Text = "Add/Remove";
+			this.bManageImages.UseVisualStyleBackColor = true;
+			this.bManageImages.Click += new System.EventHandler(this.bManageImages_Click);
 			// 
 			// groupBox2
 			// 
@@ -358,7 +358,7 @@ namespace WorkParamConfigTool
 			this.groupBox2.Controls.Add(this.label4);
 			this.groupBox2.Controls.Add(this.cbNoBridgeConnectors);
 			this.groupBox2.Controls.Add(this.label3);
-			this.groupBox2.Controls.Add(this.button1);
+			this.groupBox2.Controls.Add(this.bManageImages);
 			this.groupBox2.Controls.Add(this.txtShortName);
 			this.groupBox2.Location = new System.Drawing.Point(9, 12);
 			this.groupBox2.Name = "groupBox2";
@@ -501,7 +501,7 @@ namespace WorkParamConfigTool
 		private System.Windows.Forms.Button bAddAll;
 		private System.Windows.Forms.Button bRemoveAll;
 		private System.Windows.Forms.CheckBox checkBoxIsDefaultValue;
-		private System.Windows.Forms.Button button1;
+		private System.Windows.Forms.Button bManageImages;
 		private System.Windows.Forms.GroupBox groupBox2;
 		private System.Windows.Forms.CheckBox cbNoBridgeConnectors;
 		private System.Windows.Forms.Label label3;

@@ -37,8 +37,8 @@ namespace WorkParamConfigTool
 			}
 		}
 
-		ILabModel Model;
-		LabControl Control;
+		ILabModel _model;
+		LabControl _control;
 		Form _Parent;
 		Material _Material;
 
@@ -77,14 +77,14 @@ namespace WorkParamConfigTool
 		DAOFactory _daoFactory;
 
 
-		public MaterialForm(ILabModel Model, LabControl Control, Form _Parent, Material Material, DAOFactory daoFactory)
+		public MaterialForm(ILabModel model, LabControl control, Form parent, Material material, DAOFactory daoFactory)
 		{
 			_daoFactory = daoFactory;
 
-			this.Model = Model;
-			this.Control = Control;
-			this._Parent = _Parent;
-			this._Material = Material;
+			_model = model;
+			_control = control;
+			_Parent = parent;
+			_Material = material;
 
 			InitializeComponent();
 
@@ -112,9 +112,9 @@ namespace WorkParamConfigTool
 			{
 				((IImagedComboBoxItem)matImages[matImages.Count - 1]).DrawSeparatorForItem = true;
 			}
-			foreach (MaterialImage I in genericImages)
+			foreach (MaterialImage image in genericImages)
 			{
-				matImages.Add(I);
+				matImages.Add(image);
 			}
 			// The dummy entry is always first so that "no image" can be chosen. Contains relies on
 			// MaterialImage equality, as a fresh instance is compared.
@@ -126,7 +126,7 @@ namespace WorkParamConfigTool
 
 
 
-			if (Material == null)
+			if (material == null)
 			{
 				_materialProperties2Assign = new BindingList<MaterialProperty>(_materialPropertiesList);
 				_materialPropertiesInUse = new BindingList<MaterialProperty>();
@@ -138,7 +138,7 @@ namespace WorkParamConfigTool
 
 				// Properties the material already has move from the unused list to the used list,
 				// so each property appears in only one of the two lists.
-				foreach(MaterialProperty property in Material.SettedProperties)
+				foreach(MaterialProperty property in material.SettedProperties)
 				{
 					_materialPropertiesInUse.Add(property);
 					_materialProperties2Assign.Remove(property);
@@ -171,9 +171,9 @@ namespace WorkParamConfigTool
 			clbCompatibleMaterials.DataSource = MaterialPrototypeHelper.MaterialPrototypes;
 			clbCompatibleMaterials.DisplayMember = "Description";
 
-			if (Material != null)
+			if (material != null)
 			{
-				foreach (MaterialPrototype mp in MaterialPrototypeHelper.MaterialPrototypes.Where<MaterialPrototype> (mp => { return Material.CompatibleMaterialIds.Contains(mp.Id); }))
+				foreach (MaterialPrototype mp in MaterialPrototypeHelper.MaterialPrototypes.Where(prototype => material.CompatibleMaterialIds.Contains(prototype.Id)))
 				{
 					// Indices match because the checked list box is bound to this same
 					// MaterialPrototypes list.
@@ -194,38 +194,38 @@ namespace WorkParamConfigTool
 
 			dgvParamerValues.AutoGenerateColumns = false;
 			{
-				var SNC = new DataGridViewTextBoxColumn();
-				SNC.HeaderText = "Short name";
-				SNC.DataPropertyName = "ShortName";
-				SNC.ReadOnly = true;
-				dgvParamerValues.Columns.Add(SNC);
+				var shortNameColumn = new DataGridViewTextBoxColumn();
+				shortNameColumn.HeaderText = "Short name";
+				shortNameColumn.DataPropertyName = "ShortName";
+				shortNameColumn.ReadOnly = true;
+				dgvParamerValues.Columns.Add(shortNameColumn);
 
-				var DesC = new DataGridViewTextBoxColumn();
-				DesC.HeaderText = "Description";
-				DesC.DataPropertyName = "Description";
-				dgvParamerValues.Columns.Add(DesC);
+				var descriptionColumn = new DataGridViewTextBoxColumn();
+				descriptionColumn.HeaderText = "Description";
+				descriptionColumn.DataPropertyName = "Description";
+				dgvParamerValues.Columns.Add(descriptionColumn);
 
-				var CatC = new DataGridViewTextBoxColumn();
-				CatC.HeaderText = "Category";
+				var categoryColumn = new DataGridViewTextBoxColumn();
+				categoryColumn.HeaderText = "Category";
 				// A nested path like "Category.Description" is not resolved by DataPropertyName,
 				// so this column may stay empty.
-				CatC.DataPropertyName = "Category.Description";
-				CatC.ReadOnly = true;
-				dgvParamerValues.Columns.Add(CatC);
+				categoryColumn.DataPropertyName = "Category.Description";
+				categoryColumn.ReadOnly = true;
+				dgvParamerValues.Columns.Add(categoryColumn);
 			}
 
 
 			dgvAvaliableCategories.AutoGenerateColumns = false;
 			{
-				var SNC = new DataGridViewTextBoxColumn();
-				SNC.HeaderText = "Short name";
-				SNC.DataPropertyName = "ShortName";
-				dgvAvaliableCategories.Columns.Add(SNC);
+				var shortNameColumn = new DataGridViewTextBoxColumn();
+				shortNameColumn.HeaderText = "Short name";
+				shortNameColumn.DataPropertyName = "ShortName";
+				dgvAvaliableCategories.Columns.Add(shortNameColumn);
 
-				var DesC = new DataGridViewTextBoxColumn();
-				DesC.HeaderText = "Description";
-				DesC.DataPropertyName = "Description";
-				dgvAvaliableCategories.Columns.Add(DesC);
+				var descriptionColumn = new DataGridViewTextBoxColumn();
+				descriptionColumn.HeaderText = "Description";
+				descriptionColumn.DataPropertyName = "Description";
+				dgvAvaliableCategories.Columns.Add(descriptionColumn);
 			}
 
 			cbCategoriesForValue.DisplayMember = "Description";
@@ -284,9 +284,9 @@ namespace WorkParamConfigTool
 		{
 			//Check if there is a paramter which has no parameter values
 			var emptyParameters = _textualModificationTable
-				.Where<KeyValuePair<MaterialProperty, BindingList<TextualMaterialParameterValue>>> (kvp => { return _materialPropertiesInUse.Contains(kvp.Key); })
-				.Select<KeyValuePair<MaterialProperty, BindingList<TextualMaterialParameterValue>>, BindingList<TextualMaterialParameterValue>> (kvp => { return kvp.Value; })
-				.Where<BindingList<TextualMaterialParameterValue>> (list => { return list.Count == 0; });
+				.Where(kvp => _materialPropertiesInUse.Contains(kvp.Key))
+				.Select(kvp => kvp.Value)
+				.Where(list => list.Count == 0);
 
 			if (emptyParameters.Count() > 0)
 			{
@@ -366,7 +366,7 @@ namespace WorkParamConfigTool
 				{
 					// SingleOrDefault throws if the stored values hold two entries that match the
 					// same edited value, so a duplicate pair stops the save with an exception.
-					var v = param.Values.SingleOrDefault<TextualMaterialParameterValue>(sValue => { return valueFinder(sValue, value); });
+					var v = param.Values.SingleOrDefault(sValue => valueFinder(sValue, value));
 					if ( v == null)
 					{
 						param.Values.Add(value);
@@ -377,7 +377,7 @@ namespace WorkParamConfigTool
 				var valuesToDelete = new List<TextualMaterialParameterValue>();
 				foreach (TextualMaterialParameterValue value in param.Values)
 				{
-					var v = valueList.SingleOrDefault<TextualMaterialParameterValue>(sValue => { return valueFinder(sValue, value); });
+					var v = valueList.SingleOrDefault(sValue => valueFinder(sValue, value));
 					if (v == null)
 					{
 						valuesToDelete.Add(value);
@@ -412,7 +412,7 @@ namespace WorkParamConfigTool
 				{
 					// Categories are matched only by short name, so an edited category with the
 					// same short name as a stored one is taken as the same and is not added again.
-					var c = param.CategoryList.SingleOrDefault<Category>(sValue => { return sValue.ShortName == category.ShortName; });
+					var c = param.CategoryList.SingleOrDefault(storedCategory => storedCategory.ShortName == category.ShortName);
 					if (c == null)
 					{
 						// A newly added category is attached to this parameter before it joins the
@@ -427,7 +427,7 @@ namespace WorkParamConfigTool
 
 				foreach (Category category in param.CategoryList)
 				{
-					var c = avaliableCategories.SingleOrDefault<Category>(sValue => { return sValue.ShortName == category.ShortName; });
+					var c = avaliableCategories.SingleOrDefault(editedCategory => editedCategory.ShortName == category.ShortName);
 					if (c == null)
 					{
 						categoriesToDelete.Add(category);
@@ -496,7 +496,7 @@ namespace WorkParamConfigTool
 
 		private ISet<string> GetAssignedCompatibleMaterials()
 		{
-			return new SortedSet<string>(clbCompatibleMaterials.CheckedItems.Cast<MaterialPrototype>().Select<MaterialPrototype, string>(mp => mp.Id));
+			return new SortedSet<string>(clbCompatibleMaterials.CheckedItems.Cast<MaterialPrototype>().Select(mp => mp.Id));
 		}
 
 		private void bAddOne_Click(object sender, EventArgs e)
@@ -825,9 +825,9 @@ namespace WorkParamConfigTool
 
 					// Short names must be unique within a category only. The same name may appear
 					// in different categories, matching valueFinder in Save.
-					var containsParamAllready = category.Values.Count<TextualMaterialParameterValue>(values => {return values.ShortName == paramValueSN;}) > 0;
+					var valueExistsAlready = category.Values.Count(value => value.ShortName == paramValueSN) > 0;
 
-					if (containsParamAllready)
+					if (valueExistsAlready)
 					{
 						MessageBox.Show(string.Format("Short name '{0}' is already in use. Please choose another short name", paramValueSN));
 						return;
@@ -955,18 +955,18 @@ namespace WorkParamConfigTool
 				}
 				else
 				{
-					var categoryshortName = tBCategoryShortName.Text;
+					var categoryShortName = tBCategoryShortName.Text;
 
-					var containsParamAllready = _avaliableCategories.Count<Category>(category => { return category.ShortName == categoryshortName; }) > 0;
+					var categoryExistsAlready = _avaliableCategories.Count(category => category.ShortName == categoryShortName) > 0;
 
-					if (containsParamAllready)
+					if (categoryExistsAlready)
 					{
-						MessageBox.Show(string.Format("Short name {0} is already used. Please choose another short name", categoryshortName ));
+						MessageBox.Show(string.Format("Short name {0} is already used. Please choose another short name", categoryShortName ));
 						return;
 					}
 
 					var cat = new Category();
-					cat.ShortName = categoryshortName;
+					cat.ShortName = categoryShortName;
 
 					cat.Parameter = _currentParam;
 					cat.Values = new List<TextualMaterialParameterValue>();
@@ -1005,16 +1005,16 @@ namespace WorkParamConfigTool
 					return;
 				}
 
-				Category val = dgvAvaliableCategories.SelectedRows[0].DataBoundItem as Category;
+				Category category = dgvAvaliableCategories.SelectedRows[0].DataBoundItem as Category;
 
-				_avaliableCategories.Remove(val);
+				_avaliableCategories.Remove(category);
 				if (!IsSavedMaterial)
 				{
-					_currentParam.CategoryList.Remove(val);
+					_currentParam.CategoryList.Remove(category);
 				}
 				// The category's values are taken out of the grid list so that no value is left
 				// pointing to a removed category.
-				foreach (TextualMaterialParameterValue v in val.Values)
+				foreach (TextualMaterialParameterValue v in category.Values)
 				{
 					_paramValues.Remove(v);
 				}
@@ -1036,15 +1036,15 @@ namespace WorkParamConfigTool
 				bRemoveCategory.Enabled = true;
 				bAddCategory.Enabled = false;
 
-				Category val = dgvAvaliableCategories.SelectedRows[0].DataBoundItem as Category;
-				if (val == null)
+				Category category = dgvAvaliableCategories.SelectedRows[0].DataBoundItem as Category;
+				if (category == null)
 				{
 					tBCategoryShortName.Text = "";
 					tBCategoryShortName.Enabled = false;
 					return;
 				}
 
-				tBCategoryShortName.Text = val.ShortName;
+				tBCategoryShortName.Text = category.ShortName;
 				tBCategoryShortName.Enabled = false;
 			}
 			else
@@ -1056,7 +1056,7 @@ namespace WorkParamConfigTool
 			}
 		}
 
-		private void cbIsDefaultValue_CheckedChanged(object sender, EventArgs e)
+		private void checkBoxIsDefaultValue_CheckedChanged(object sender, EventArgs e)
 		{
 			if (checkBoxIsDefaultValue.Checked)
 			{
@@ -1074,31 +1074,37 @@ namespace WorkParamConfigTool
 				checkBoxIsDefaultValue.Enabled = true;
 			}
 		}
-		private void button1_Click(object sender, EventArgs e)
+		private void bManageImages_Click(object sender, EventArgs e)
 		{
-			MaterialImagesManager mim = new MaterialImagesManager(_materialImages2Assign, _daoFactory, MaterialImage.IsFallBackImageName(_actualSelectedImage.Name));
-			mim.MaterialUpdated += new MaterialImagesManager.MaterialUpdatedHandler(mim_MaterialUpdated);
+			MaterialImagesManager imagesManager = new MaterialImagesManager(_materialImages2Assign, _daoFactory, MaterialImage.IsFallBackImageName(_actualSelectedImage.Name));
+			imagesManager.MaterialUpdated += new MaterialImagesManager.MaterialUpdatedHandler(imagesManager_MaterialUpdated);
 			// While the images manager is open, selection changes caused by editing the image list
 			// are ignored, so _actualSelectedImage keeps the user's choice.
 			this._isMaterialImagesManagerExecuting = true;
-			mim.ShowDialog(this);
+			imagesManager.ShowDialog(this);
 			this._isMaterialImagesManagerExecuting = false;
 		}
 
 
-		void mim_MaterialUpdated(IList<Material> affectedMaterials, IList<MaterialImage> deletedMaterialImages)
+		void imagesManager_MaterialUpdated(IList<Material> affectedMaterials, IList<MaterialImage> deletedMaterialImages)
 		{
-			for (int i = 0; i < affectedMaterials.Count; i++)		{
+			for (int i = 0; i < affectedMaterials.Count; i++)
+			{
 				Material m = affectedMaterials[i];
 				// Materials using an image that was removed lose their image name and are saved
 				// again. The open material goes through Save so that its pending edits are kept
 				// too.
 				m.ImageName = null;
-				if (m == _Material)		{
-					this.Save(m);			}
-				else			{
-					_daoFactory.MaterialDAO.Save(m);			}
-				OnMaterialImageUpdated(m);		}
+				if (m == _Material)
+				{
+					this.Save(m);
+				}
+				else
+				{
+					_daoFactory.MaterialDAO.Save(m);
+				}
+				OnMaterialImageUpdated(m);
+			}
 			// If the chosen image was deleted, the selection falls back to the dummy "no image"
 			// entry.
 			if (deletedMaterialImages.Contains(_actualSelectedImage))

@@ -483,7 +483,7 @@ namespace WorkParamConfigTool.Tests
                     Find<Button>(manager, "buttonOk").PerformClick();
                 };
                 timer.Start();
-                Find<Button>(form, "button1").PerformClick();
+                Find<Button>(form, "bManageImages").PerformClick();
                 var images = Find<ComboBox>(form, "comboBox_usedImages");
                 images.SelectedItem = images.Items.Cast<MaterialImage>().Single(i => i.Name == "zircon.png");
                 Find<Button>(form, "bSubmit").PerformClick();
