@@ -45,7 +45,7 @@ namespace WorkParamConfigTool
             this.buttonAdd.TabIndex = 1;
             this.buttonAdd.Text = "Add";
             this.buttonAdd.UseVisualStyleBackColor = true;
-            this.buttonAdd.Click += new System.EventHandler(this.buttoAdd_Click);
+            this.buttonAdd.Click += new System.EventHandler(this.buttonAdd_Click);
             // 
             // buttonDelete
             // 
@@ -105,7 +105,7 @@ namespace WorkParamConfigTool
             this.bExport.TabIndex = 5;
             this.bExport.Text = "Export";
             this.bExport.UseVisualStyleBackColor = true;
-            this.bExport.Click += new System.EventHandler(this.button1_Click);
+            this.bExport.Click += new System.EventHandler(this.bExport_Click);
             // 
             // groupBox1
             // 

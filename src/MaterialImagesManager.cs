@@ -1,4 +1,5 @@
 using DentalDB.Base.WorkParameters.DAO;
+using DentalDB.Base.WorkParameters.Model.Materials;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -13,11 +14,11 @@ namespace WorkParamConfigTool
     {
         #region Event Declaration
 
-        public delegate void MaterialUpdatedHandler(IList<DentalDB.Base.WorkParameters.Model.Materials.Material> affectedMaterials, IList<DentalDB.Base.WorkParameters.Model.Materials.MaterialImage> deletedMaterialImage);
+        public delegate void MaterialUpdatedHandler(IList<Material> affectedMaterials, IList<MaterialImage> deletedMaterialImage);
 
         public event MaterialUpdatedHandler MaterialUpdated;
 
-        protected void OnMaterialUpdated(IList<DentalDB.Base.WorkParameters.Model.Materials.Material> affectedMaterials, IList<DentalDB.Base.WorkParameters.Model.Materials.MaterialImage> deletedMaterialImage)
+        protected void OnMaterialUpdated(IList<Material> affectedMaterials, IList<MaterialImage> deletedMaterialImage)
         {
             if (MaterialUpdated != null)
             {
@@ -27,28 +28,28 @@ namespace WorkParamConfigTool
 
         #endregion
 
-        private IList<DentalDB.Base.WorkParameters.Model.Materials.MaterialImage> _assignedList = new BindingList<DentalDB.Base.WorkParameters.Model.Materials.MaterialImage>();
-        private IList<DentalDB.Base.WorkParameters.Model.Materials.MaterialImage> _showedList = new BindingList<DentalDB.Base.WorkParameters.Model.Materials.MaterialImage>();
-        private List<DentalDB.Base.WorkParameters.Model.Materials.MaterialImage> _deletedList = new List<DentalDB.Base.WorkParameters.Model.Materials.MaterialImage>();
-        private DentalDB.Base.WorkParameters.DAO .DAOFactory _daoFactory;
-        private UI.UserControls.CustomizedToolTip myToolTip1 = new UI.UserControls.CustomizedToolTip();
+        private IList<MaterialImage> _assignedList = new BindingList<MaterialImage>();
+        private IList<MaterialImage> _showedList = new BindingList<MaterialImage>();
+        private List<MaterialImage> _deletedList = new List<MaterialImage>();
+        private DAOFactory _daoFactory;
+        private UI.UserControls.CustomizedToolTip imagesToolTip = new UI.UserControls.CustomizedToolTip();
         private int curIndCustom = -1;
         private int curIndGeneric = -1;
 
-        public MaterialImagesManager(IList<DentalDB.Base.WorkParameters.Model.Materials.MaterialImage> materialImageList, DAOFactory daoFactory, bool genericMode)
+        public MaterialImagesManager(IList<MaterialImage> materialImageList, DAOFactory daoFactory, bool genericMode)
         {
             InitializeComponent();
             _daoFactory = daoFactory;
-            InfalteListBoxCustom(materialImageList);
-            InfalteListBoxGeneric();
+            InflateListBoxCustom(materialImageList);
+            InflateListBoxGeneric();
             if (genericMode)
             {
                 TabControl.SelectTab("GenericImages");
                 EnableOrDisableAddRemoveButtons(false);
             }
-            myToolTip1.SetToolTip(this.listBox_materialImagesCustom, "Available images");
-            myToolTip1.SetToolTip(this.listBox_materialImagesGeneric, "Available images");
-            myToolTip1.Active = false;
+            imagesToolTip.SetToolTip(this.listBox_materialImagesCustom, "Available images");
+            imagesToolTip.SetToolTip(this.listBox_materialImagesGeneric, "Available images");
+            imagesToolTip.Active = false;
         }
 
         /// <summary>
@@ -56,34 +57,34 @@ namespace WorkParamConfigTool
         /// image. _assignedList keeps the caller's own list object, so the rebuild in saveOrDelete
         /// changes the list the caller holds.
         /// </summary>
-        private void InfalteListBoxCustom(IList<DentalDB.Base.WorkParameters.Model.Materials.MaterialImage> materialImageList)
+        private void InflateListBoxCustom(IList<MaterialImage> materialImageList)
         {
             //Filter generic materials
-            List<DentalDB.Base.WorkParameters.Model.Materials.MaterialImage> backUp = new List<DentalDB.Base.WorkParameters.Model.Materials.MaterialImage>();
-            backUp.AddRange(materialImageList);
-            var genericMaterials = DentalDB.Base.WorkParameters.Model.Materials.GenericMaterialImages.GetAllGenericImages();
+            List<MaterialImage> customImages = new List<MaterialImage>();
+            customImages.AddRange(materialImageList);
+            var genericImages = GenericMaterialImages.GetAllGenericImages();
             // Remove drops only the first equal entry, and nothing happens when a generic image is
             // not in the list.
-            genericMaterials.ForEach(x => backUp.Remove(x));
+            genericImages.ForEach(x => customImages.Remove(x));
 
-            backUp.Remove(DentalDB.Base.WorkParameters.Model.Materials.MaterialImage.DummyMaterialImage());
+            customImages.Remove(MaterialImage.DummyMaterialImage());
             _assignedList = materialImageList;
-            _showedList = new BindingList<DentalDB.Base.WorkParameters.Model.Materials.MaterialImage>(backUp);
+            _showedList = new BindingList<MaterialImage>(customImages);
             listBox_materialImagesCustom.DisplayMember = "Name";
             listBox_materialImagesCustom.DataSource = _showedList;
         }
 
-        private void InfalteListBoxGeneric()
+        private void InflateListBoxGeneric()
         {
             listBox_materialImagesGeneric.DisplayMember = "Name";
-            listBox_materialImagesGeneric.DataSource = DentalDB.Base.WorkParameters.Model.Materials.GenericMaterialImages.GetAllGenericImages();
+            listBox_materialImagesGeneric.DataSource = GenericMaterialImages.GetAllGenericImages();
         }
 
         /// <summary>
         /// Images chosen here appear only in the list. Nothing reaches the database until Ok is
         /// pressed.
         /// </summary>
-        private void buttoAdd_Click(object sender, EventArgs e)
+        private void buttonAdd_Click(object sender, EventArgs e)
         {
             OpenFileDialog dlg = new OpenFileDialog();
             dlg.Filter = "image files(*.png;*.jpg;*.jpeg;*.xaml)|*.png;*.jpg;*.jpeg;*.xaml";
@@ -91,8 +92,7 @@ namespace WorkParamConfigTool
             dlg.Multiselect = true;
             if (dlg.ShowDialog() == DialogResult.OK)
             {
-                string[] fileA = dlg.FileNames;
-                foreach (string filepath in fileA)
+                foreach (string filepath in dlg.FileNames)
                 {
                     string ext = Path.GetExtension(filepath);
                     // The extension is checked again because the user can type any file name into
@@ -102,7 +102,7 @@ namespace WorkParamConfigTool
                         string.Equals(ext, ".jpeg", StringComparison.OrdinalIgnoreCase) ||
                         string.Equals(ext, ".xaml", StringComparison.OrdinalIgnoreCase))
                     {
-                        DentalDB.Base.WorkParameters.Model.Materials.MaterialImage image = new DentalDB.Base.WorkParameters.Model.Materials.MaterialImage(filepath, true);
+                        MaterialImage image = new MaterialImage(filepath, true);
                         // If an equal image is already listed, it is replaced by the one just
                         // chosen and moved to the end, so the list never holds it twice. An image
                         // deleted before is no longer deleted, as it is saved again.
@@ -122,7 +122,7 @@ namespace WorkParamConfigTool
         private void buttonOk_Click(object sender, EventArgs e)
         {
             var materials = _daoFactory.MaterialDAO.GetItems();
-            IList<DentalDB.Base.WorkParameters.Model.Materials.Material> affectedMaterials = someImagesAlreadyUsedInMaterials(materials, _deletedList);
+            IList<Material> affectedMaterials = GetMaterialsUsingImages(materials, _deletedList);
 
             saveOrDelete();
             OnMaterialUpdated(affectedMaterials, _deletedList);
@@ -133,15 +133,15 @@ namespace WorkParamConfigTool
         /// Returns the materials whose ImageName matches the Name of any image in imgLst. Materials
         /// with no image name are skipped.
         /// </summary>
-        private IList<DentalDB.Base.WorkParameters.Model.Materials.Material> someImagesAlreadyUsedInMaterials(IList<DentalDB.Base.WorkParameters.Model.Materials.Material> matLst, IList<DentalDB.Base.WorkParameters.Model.Materials.MaterialImage> imgLst)
+        private IList<Material> GetMaterialsUsingImages(IList<Material> matLst, IList<MaterialImage> imgLst)
         {
-            IList<DentalDB.Base.WorkParameters.Model.Materials.Material> affectedMaterrials = new List<DentalDB.Base.WorkParameters.Model.Materials.Material>();
-            foreach (DentalDB.Base.WorkParameters.Model.Materials.Material mat in matLst)
+            IList<Material> affectedMaterials = new List<Material>();
+            foreach (Material mat in matLst)
             {
-                if ((mat is DentalDB.Base.WorkParameters.Model.Materials.Material) && (mat.ImageName != null) && containsName(imgLst, mat.ImageName))
-                    affectedMaterrials.Add(mat);
+                if ((mat != null) && (mat.ImageName != null) && containsName(imgLst, mat.ImageName))
+                    affectedMaterials.Add(mat);
             }
-            return affectedMaterrials;
+            return affectedMaterials;
         }
 
         /// <summary>
@@ -151,10 +151,10 @@ namespace WorkParamConfigTool
         /// </summary>
         private void saveOrDelete()
         {
-            List<DentalDB.Base.WorkParameters.Model.Materials.MaterialImage> fullToDeleteList = new List<DentalDB.Base.WorkParameters.Model.Materials.MaterialImage>();
+            List<MaterialImage> fullToDeleteList = new List<MaterialImage>();
             fullToDeleteList.AddRange(_deletedList);
             fullToDeleteList.AddRange(_showedList);
-            foreach (DentalDB.Base.WorkParameters.Model.Materials.MaterialImage image in fullToDeleteList)
+            foreach (MaterialImage image in fullToDeleteList)
             {
                 int index = _assignedList.IndexOf(image);
                 if (index < 0)
@@ -163,15 +163,15 @@ namespace WorkParamConfigTool
                 }
                 else
                 {
-                    DentalDB.Base.WorkParameters.Model.Materials.MaterialImage img = _assignedList.ElementAtOrDefault(index) as DentalDB.Base.WorkParameters.Model.Materials.MaterialImage;
+                    MaterialImage assignedImage = _assignedList.ElementAtOrDefault(index);
                     // Equal images with different content mean the file was re-added. The stored
                     // copy is deleted so that Save writes the new content.
-                    if (!img.Base64Content.Equals(image.Base64Content))
+                    if (!assignedImage.Base64Content.Equals(image.Base64Content))
                         _daoFactory.MaterialImageDAO.DeleteItem(image);
                 }
             }
 
-            foreach (DentalDB.Base.WorkParameters.Model.Materials.MaterialImage image in _deletedList)
+            foreach (MaterialImage image in _deletedList)
             {
                 _daoFactory.MaterialImageDAO.DeleteItem(image);
             }
@@ -179,34 +179,34 @@ namespace WorkParamConfigTool
             _daoFactory.MaterialImageDAO.Save(_showedList);
 
             //Reatach the dummy image to current image list
-            DentalDB.Base.WorkParameters.Model.Materials.MaterialImage dummy = DentalDB.Base.WorkParameters.Model.Materials.MaterialImage.DummyMaterialImage();
+            MaterialImage dummy = MaterialImage.DummyMaterialImage();
             // Every entry except the dummy image is removed, so the dummy keeps its place. The
             // shown images and then the generic images are appended after it.
             var removeL = from x in _assignedList where !x.Equals(dummy) select x;
             // The matches are copied into a list first, because removing items from _assignedList
             // while the query is still running over it would fail.
-            var removelList = removeL.ToList<DentalDB.Base.WorkParameters.Model.Materials.MaterialImage>();
-            foreach (DentalDB.Base.WorkParameters.Model.Materials.MaterialImage image in removelList)
+            var imagesToRemove = removeL.ToList();
+            foreach (MaterialImage image in imagesToRemove)
             {
                 _assignedList.Remove(image);
             }
-            foreach (DentalDB.Base.WorkParameters.Model.Materials.MaterialImage image in _showedList)
+            foreach (MaterialImage image in _showedList)
             {
                 _assignedList.Add(image);
             }
             //Attach generic materialimages
-            var genericMaterials = DentalDB.Base.WorkParameters.Model.Materials.GenericMaterialImages.GetAllGenericImages();
-            genericMaterials.ForEach(x => _assignedList.Add(x));
+            var genericImages = GenericMaterialImages.GetAllGenericImages();
+            genericImages.ForEach(x => _assignedList.Add(x));
         }
 
         /// <summary>
         /// Matching is exact and case-sensitive on Name. An empty list returns false.
         /// </summary>
-        private bool containsName(IList<DentalDB.Base.WorkParameters.Model.Materials.MaterialImage> imgLst, string name)
+        private bool containsName(IList<MaterialImage> imgLst, string name)
         {
-            foreach (DentalDB.Base.WorkParameters.Model.Materials.MaterialImage img in imgLst)
+            foreach (MaterialImage img in imgLst)
             {
-                if ((img is DentalDB.Base.WorkParameters.Model.Materials.MaterialImage) && img.Name.Equals(name))
+                if ((img != null) && img.Name.Equals(name))
                     return true;
             }
             return false;
@@ -221,16 +221,16 @@ namespace WorkParamConfigTool
             int selNum;
             if (listBox_materialImagesCustom.SelectedItems == null || (selNum = listBox_materialImagesCustom.SelectedItems.Count) == 0)
                 return;
-            List<DentalDB.Base.WorkParameters.Model.Materials.MaterialImage> toDeleteImageList = new List<DentalDB.Base.WorkParameters.Model.Materials.MaterialImage>();
+            List<MaterialImage> toDeleteImageList = new List<MaterialImage>();
             // The selection is copied first, because removing items from the data source changes
             // SelectedItems.
             for (int i = 0; i < selNum; i++)
             {
-                toDeleteImageList.Add(listBox_materialImagesCustom.SelectedItems[i] as DentalDB.Base.WorkParameters.Model.Materials.MaterialImage);
+                toDeleteImageList.Add(listBox_materialImagesCustom.SelectedItems[i] as MaterialImage);
             }
 
             var materials = _daoFactory.MaterialDAO.GetItems();
-            IList<DentalDB.Base.WorkParameters.Model.Materials.Material> materialsUsingImages = someImagesAlreadyUsedInMaterials(materials, toDeleteImageList);
+            IList<Material> materialsUsingImages = GetMaterialsUsingImages(materials, toDeleteImageList);
             // The user is asked to confirm only when some material uses one of the images.
             // Answering No leaves both lists unchanged.
             if (materialsUsingImages.Count > 0 && !ConfirmImagesDeleting(materialsUsingImages))
@@ -250,19 +250,19 @@ namespace WorkParamConfigTool
         /// Returns true only when the user answers Yes. The default button is No, so pressing Enter
         /// keeps the images.
         /// </summary>
-        public bool ConfirmImagesDeleting(IList<DentalDB.Base.WorkParameters.Model.Materials.Material> imaterialsUsingImages)
+        public bool ConfirmImagesDeleting(IList<Material> materialsUsingImages)
         {
-            string materialsUsingImages = "";
+            string materialNames = "";
             DialogResult dialogResult = DialogResult.No;
             try
             {
-                foreach (DentalDB.Base.WorkParameters.Model.Materials.Material mat in imaterialsUsingImages)
+                foreach (Material mat in materialsUsingImages)
                 {
-                    materialsUsingImages += mat + ", ";
+                    materialNames += mat + ", ";
                 }
                 // Cuts off the trailing ", ". With an empty list, LastIndexOf returns -1 and
                 // Remove throws. The catch swallows this, and the message then shows no names.
-                materialsUsingImages = materialsUsingImages.Remove(materialsUsingImages.LastIndexOf(", "));
+                materialNames = materialNames.Remove(materialNames.LastIndexOf(", "));
             }
             catch (Exception)
             {
@@ -272,7 +272,7 @@ namespace WorkParamConfigTool
             {
                 // The dialog is shown in finally, so the user is always asked, even if building
                 // the names failed.
-                dialogResult = System.Windows.Forms.MessageBox.Show("This image is used by following materials:\n\n" + materialsUsingImages + "\n\nDo you really to remove the image?", "Warning", MessageBoxButtons.YesNo,
+                dialogResult = MessageBox.Show("This image is used by following materials:\n\n" + materialNames + "\n\nDo you really to remove the image?", "Warning", MessageBoxButtons.YesNo,
                     MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2);
             }
             return dialogResult == DialogResult.Yes;
@@ -288,7 +288,7 @@ namespace WorkParamConfigTool
         private void TabControl_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Adding and deleting work only on the custom tab. The generic images are read-only.
-            EnableOrDisableAddRemoveButtons(TabControl.SelectedTab == CustomImages ? true : false);
+            EnableOrDisableAddRemoveButtons(TabControl.SelectedTab == CustomImages);
         }
 
         private void EnableOrDisableAddRemoveButtons(bool enable)
@@ -306,14 +306,14 @@ namespace WorkParamConfigTool
             int currIndex = listBox_materialImagesCustom.IndexFromPoint(e.X, e.Y);
             if (currIndex != -1 && currIndex != curIndCustom)
             {
-                myToolTip1.Active = true;
-                myToolTip1.Show("Current element", listBox_materialImagesCustom);
+                imagesToolTip.Active = true;
+                imagesToolTip.Show("Current element", listBox_materialImagesCustom);
             }
             else
             {
                 if (currIndex != curIndCustom)
                 {
-                    myToolTip1.Active = false;
+                    imagesToolTip.Active = false;
                 }
             }
             curIndCustom = currIndex;
@@ -324,14 +324,14 @@ namespace WorkParamConfigTool
             int currIndex = listBox_materialImagesGeneric.IndexFromPoint(e.X, e.Y);
             if (currIndex != -1 && currIndex != curIndGeneric)
             {
-                myToolTip1.Active = true;
-                myToolTip1.Show("Current element", listBox_materialImagesGeneric);
+                imagesToolTip.Active = true;
+                imagesToolTip.Show("Current element", listBox_materialImagesGeneric);
             }
             else
             {
                 if (currIndex != curIndGeneric)
                 {
-                    myToolTip1.Active = false;
+                    imagesToolTip.Active = false;
                 }
             }
             curIndGeneric = currIndex;
@@ -341,7 +341,7 @@ namespace WorkParamConfigTool
         /// Writes each material's image to a new temporary folder as "ShortName.Material" plus the
         /// image's extension, then shows the folder path. Fallback images are skipped.
         /// </summary>
-        private void button1_Click(object sender, EventArgs e)
+        private void bExport_Click(object sender, EventArgs e)
         {
             if (_daoFactory == null)
                 return;
@@ -351,9 +351,9 @@ namespace WorkParamConfigTool
             // A random folder name keeps each export apart from earlier ones.
             string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
             Directory.CreateDirectory(dir);
-            foreach (DentalDB.Base.WorkParameters.Model.Materials.Material mat in materials)
+            foreach (Material mat in materials)
             {
-                if (mat.MaterialImage != null && (!DentalDB.Base.WorkParameters.Model.Materials.MaterialImage.IsFallBackImageName(mat.MaterialImage.Name)))
+                if (mat.MaterialImage != null && (!MaterialImage.IsFallBackImageName(mat.MaterialImage.Name)))
                 {
                     mat.MaterialImage.SaveRaw(Path.Combine(dir, String.Format("{0}.Material{1}", mat.ShortName, Path.GetExtension(mat.MaterialImage.Name))));
                 }
