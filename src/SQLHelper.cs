@@ -15,18 +15,18 @@ namespace WorkParamConfigTool
             DataTable returnTable = new DataTable("Distinct");
 
             //Add Columns to the Distinct Table
-            string tmp = string.Empty;
+            string sortColumns = string.Empty;
 
             for (int i = 0; i < Columns.Length; i++)
             {
 
                 returnTable.Columns.Add(Columns[i].ColumnName, Columns[i].DataType);
-                tmp += Columns[i].ColumnName + ",";
+                sortColumns += Columns[i].ColumnName + ",";
 
             }
 
             //Get the selected Columns
-            DataRow[] dr = Table.Select(string.Empty, tmp.Substring(0, tmp.Length - 1));
+            DataRow[] dr = Table.Select(string.Empty, sortColumns.Substring(0, sortColumns.Length - 1));
 
             //Create Temp Array to Check Duplicates
             object[] TempDistinctRow = null;
